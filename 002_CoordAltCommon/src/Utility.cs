@@ -17,10 +17,10 @@ namespace CoordAltCommon
             double inc = 0;
             switch (meshKind)
             {
-                case MeshClass.ThirdMesh2:
+                case MeshClass.Mesh2:
                     inc = Const.MeshLonInc2;
                     break;
-                case MeshClass.ThirdMesh:
+                case MeshClass.Mesh3:
                     inc = Const.MeshLonInc;
                     break;
                 case MeshClass.Half:
@@ -38,10 +38,10 @@ namespace CoordAltCommon
             double inc = 0;
             switch (meshKind)
             {
-                case MeshClass.ThirdMesh2:
+                case MeshClass.Mesh2:
                     inc = Const.MeshLatInc2;
                     break;
-                case MeshClass.ThirdMesh:
+                case MeshClass.Mesh3:
                     inc = Const.MeshLatInc;
                     break;
                 case MeshClass.Half:
@@ -186,7 +186,7 @@ namespace CoordAltCommon
         public static Tuple<string, string, string> CreateLatLonPanelString(double lat, double lon)
         {
             var code = MeshControl.Instance.LatLon2MeshCode(lat, lon);
-            var kind = MeshClass.ThirdMesh;
+            var kind = MeshClass.Mesh3;
 
             string mskMeshStr = code.MCs(kind);
 

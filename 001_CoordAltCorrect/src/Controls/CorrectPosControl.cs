@@ -257,7 +257,7 @@ namespace CoordAltCorrect.Controls
                 double y = double.Parse(terms[1]);
                 int kei = int.Parse(terms[2]);
                 double alt = double.Parse(terms[3]);
-                Position p = CoordAltCommon.Utils.CalcGeoCoord.XY2LatLon(x, y, kei, CoordAltCommon.Utils.CalcGeoCoord.Sokuchikei.Jgd2000);
+                Position p = CoordAltCommon.Utils.CalcGeoCoord.XY2LatLon(x, y, kei, CoordAltCommon.Utils.CalcGeoCoord.Sokuchikei.JGD);
                 CorrectPosObj obj = new CorrectPosObj
                 {
                     Pos = new CoordAltValue
@@ -312,10 +312,10 @@ namespace CoordAltCorrect.Controls
                 case CoordAltCommon.ParamKind.CoordAlt:
                     writer = new CorrectPosCoordAltWriter(fileType);
                     break;
-                case CoordAltCommon.ParamKind.PatchJgd:
+                case CoordAltCommon.ParamKind.PatchJGD:
                     writer = new CorrectPosPatchJgdWriter(fileType);
                     break;
-                case CoordAltCommon.ParamKind.PatchJgdh:
+                case CoordAltCommon.ParamKind.PatchJGDH:
                     writer = new CorrectPosPatchJgdhWriter(fileType);
                     break;
             }

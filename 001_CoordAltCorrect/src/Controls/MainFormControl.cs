@@ -3,6 +3,7 @@ using CoordAltCommon.Controls;
 using CoordAltCommon.Forms;
 using CoordAltCommon.Models;
 using CoordAltCommon.Models.Object;
+using CoordAltCommon.Units;
 using CoordAltCommon.Models.Overlay;
 using CoordAltCommon.Utils;
 using CoordAltCorrect.Controls.CorrectPos;
@@ -35,7 +36,7 @@ namespace CoordAltCorrect.Controls
             this.Status.BasemapKind = (MapKind)User.Default.BasemapKind;
             this.Status.LastInputParamKind = (ParamKind)User.Default.LastInputParamKind;
             this.Status.LastInputLatLonFileKind = (LatLonFileType)User.Default.LastInputPosKind;
-            this.Status.OpacityDict.Add(OverlayKind.KmlOverlay, User.Default.OpacityKmlOverlay);
+            this.Status.OpacityDict.Add(OverlayKind.Kml, User.Default.OpacityKmlOverlay);
         }
 
         /// <summary>
@@ -76,7 +77,7 @@ namespace CoordAltCorrect.Controls
             User.Default.ShowLatticeQuarterOverlay = OverlayModel.Instance.Get(OverlayKey.LatticeQuarter).Visible;
             User.Default.LastInputParamKind = (int)this.Status.LastInputParamKind;
             User.Default.LastInputPosKind = (int)this.Status.LastInputLatLonFileKind;
-            User.Default.OpacityKmlOverlay = this.Status.OpacityDict[OverlayKind.KmlOverlay];
+            User.Default.OpacityKmlOverlay = this.Status.OpacityDict[OverlayKind.Kml];
             User.Default.Save();
         }
 
@@ -93,10 +94,10 @@ namespace CoordAltCorrect.Controls
                 case ParamKind.CoordAlt:
                     ofd = DialogUtil.CreateOpenParamFileDialog();
                     break;
-                case ParamKind.PatchJgd:
+                case ParamKind.PatchJGD:
                     ofd = DialogUtil.CreateOpenPatchJgdFileDialog();
                     break;
-                case ParamKind.PatchJgdh:
+                case ParamKind.PatchJGDH:
                     ofd = DialogUtil.CreateOpenPatchJgdHFileDialog();
                     break;
             }
@@ -197,8 +198,8 @@ namespace CoordAltCorrect.Controls
             switch (this.Status.LastInputParamKind)
             {
                 case ParamKind.CoordAlt: ofd.FilterIndex = 1; break;
-                case ParamKind.PatchJgd: ofd.FilterIndex = 2; break;
-                case ParamKind.PatchJgdh: ofd.FilterIndex = 3; break;
+                case ParamKind.PatchJGD: ofd.FilterIndex = 2; break;
+                case ParamKind.PatchJGDH: ofd.FilterIndex = 3; break;
             }
             if (ofd.ShowDialog() != DialogResult.OK) return;
             ParamKind kind = ParamKind.CoordAlt;
@@ -209,12 +210,12 @@ namespace CoordAltCorrect.Controls
                     this.Status.LastInputParamKind = ParamKind.CoordAlt;
                     break;
                 case 2: 
-                    kind = ParamKind.PatchJgd;
-                    this.Status.LastInputParamKind = ParamKind.PatchJgd;
+                    kind = ParamKind.PatchJGD;
+                    this.Status.LastInputParamKind = ParamKind.PatchJGD;
                     break;
                 case 3:
-                    kind = ParamKind.PatchJgdh;
-                    this.Status.LastInputParamKind = ParamKind.PatchJgdh;
+                    kind = ParamKind.PatchJGDH;
+                    this.Status.LastInputParamKind = ParamKind.PatchJGDH;
                     break;
             }
             inputParamFile(owner, ofd.FileName, kind);
@@ -338,10 +339,10 @@ namespace CoordAltCorrect.Controls
                 case CoordAltCommon.ParamKind.CoordAlt:
                     writer = new CorrectPosCoordAltWriter(kind);
                     break;
-                case CoordAltCommon.ParamKind.PatchJgd:
+                case CoordAltCommon.ParamKind.PatchJGD:
                     writer = new CorrectPosPatchJgdWriter(kind);
                     break;
-                case CoordAltCommon.ParamKind.PatchJgdh:
+                case CoordAltCommon.ParamKind.PatchJGDH:
                     writer = new CorrectPosPatchJgdhWriter(kind);
                     break;
             }

@@ -7,12 +7,10 @@ using System.Drawing.Drawing2D;
 using CoordAltCommon.Controls;
 using CoordAltCommon.Models;
 using CoordAltCommon.Models.Overlay;
-using CoordAltCommon.Types;
 using CoordAltCorrect.Forms;
 using CoordAltCorrect.Models;
 using CoordAltCorrect.Models.Object;
 using CoordAltCommon.Units;
-using CoordAltCorrect.Models.Layer;
 
 namespace CoordAltCorrect.Controls
 {

@@ -5,12 +5,9 @@ using CoordAltCommon;
 using CoordAltCommon.Controls;
 using CoordAltCommon.Forms;
 using CoordAltCommon.Models;
-using CoordAltCommon.Models.InputOutput;
 using CoordAltCommon.Models.Overlay;
-using CoordAltCommon.Readers;
 using CoordAltCommon.Units;
 using CoordAltCommon.Utils;
-using CoordAltCommon.Utils.GMap;
 using CoordAltCorrect.Controls;
 using CoordAltCorrect.Models;
 using CoordAltCorrect.Models.Object;
@@ -89,8 +86,8 @@ namespace CoordAltCorrect.Forms {
                     break;
             }
             //標高欄の表示
-            var hyokoFlag = DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.LatLonAlt
-                || DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGD_H;
+            var hyokoFlag = DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.CoordAlt
+                || DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGDH;
             HyokoPanel.Visible = hyokoFlag;
             FluctHyokoPanel.Visible = hyokoFlag;
             CorrectPosHyokoPanel.Visible = hyokoFlag;
@@ -120,13 +117,13 @@ namespace CoordAltCorrect.Forms {
                 var correctPos = DataModel.Instance.CorrectPosObj.GetCorrectedPos();
                 var reqPos = DataModel.Instance.CorrectPosObj.Pos;//補正元
                 var correctObj = DataModel.Instance.CorrectPosObj;
-                var latlonFlag = (((correctObj.Component == MeshComponent.Both)
-                    || (correctObj.Component == MeshComponent.LatLon))
-                    && DataModel.Instance.InputFileInfo.InputParamKind != ParamKind.PatchJGD_H);
-                var hFlag = (((correctObj.Component == MeshComponent.Both)
-                    || (correctObj.Component == MeshComponent.Height))
+                var latlonFlag = (((correctObj.Component == MeshComponent.All)
+                    || (correctObj.Component == MeshComponent.Horizontal))
+                    && DataModel.Instance.InputFileInfo.InputParamKind != ParamKind.PatchJGDH);
+                var hFlag = (((correctObj.Component == MeshComponent.All)
+                    || (correctObj.Component == MeshComponent.Elevation))
                     && DataModel.Instance.InputFileInfo.InputParamKind != ParamKind.PatchJGD);
-                var isHFlag = DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGD_H;
+                var isHFlag = DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGDH;
                 switch (MainFormControl.Instance.Status.LatLonOutputType) {
                     case LatLonInputType.DoHunByo:
                         FluctDoHunByoPanel.Visible = !isHFlag;
@@ -167,7 +164,7 @@ namespace CoordAltCorrect.Forms {
                         var reqLon = latlonFlag ? correctPos.Lon : reqPos.Lon;
                         var reqLatLocal = Math.Round(reqLat * 3600, 5, MidpointRounding.AwayFromZero) / 3600;
                         var reqLonLocal = Math.Round(reqLon * 3600, 5, MidpointRounding.AwayFromZero) / 3600;
-                        var xy = CalcGeoCoord.LatLon2XY(reqLatLocal, reqLonLocal, kei, CalcGeoCoord.Sokuchikei.Heimen);
+                        var xy = CalcGeoCoord.LatLon2XY(reqLatLocal, reqLonLocal, kei, CalcGeoCoord.Sokuchikei.JGD);
                         CorrectPosXHeiChokuLabel.Text = FormatUtil.FormatCorrectPosXY(latlonFlag ? xy.X : double.Parse(XHeiChokuTextBox.Text));
                         CorrectPosYHeiChokuLabel.Text = FormatUtil.FormatCorrectPosXY(latlonFlag ? xy.Y : double.Parse(YHeiChokuTextBox.Text));
                         CorrectPosKeiLabel.Text = kei.ToString();
@@ -255,7 +252,7 @@ namespace CoordAltCorrect.Forms {
                     try {
                         var inputX = double.Parse(XHeiChokuTextBox.Text);
                         var inputY = double.Parse(YHeiChokuTextBox.Text);
-                        var latlon = CalcGeoCoord.XY2LatLon(inputX, inputY, kei, CalcGeoCoord.Sokuchikei.Heimen);
+                        var latlon = CalcGeoCoord.XY2LatLon(inputX, inputY, kei, CalcGeoCoord.Sokuchikei.JGD);
                         position = new CoordAltValue(latlon);
                         x = inputX;
                         y = inputY;
@@ -266,13 +263,13 @@ namespace CoordAltCorrect.Forms {
                     }
                     break;
             }
-            if (DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGD_H
-                || DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.LatLonAlt) {
+            if (DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGDH
+                || DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.CoordAlt) {
                 try {
                     alt = double.Parse(AltTextBox.Text);
                 }
                 catch (Exception) {
-                    if (DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGD_H) {
+                    if (DataModel.Instance.InputFileInfo.InputParamKind == ParamKind.PatchJGDH) {
                         MessageBox.Show(this, "標高が正しく入力されていません。", MessageBoxTitle.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
@@ -291,7 +288,7 @@ namespace CoordAltCorrect.Forms {
             ToolMeshStripButton.Checked = OverlayModel.Instance.Get(OverlayKey.LatticeMesh).Visible;
             ToolHalfStripButton.Checked = OverlayModel.Instance.Get(OverlayKey.LatticeHalf).Visible;
             ToolQuarterStripButton.Checked = OverlayModel.Instance.Get(OverlayKey.LatticeQuarter).Visible;
-            ToolStdStripButton.Checked = (MainFormControl.Instance.Status.BasemapKind == MapKind.Standard);
+            ToolStdStripButton.Checked = (MainFormControl.Instance.Status.BasemapKind == MapKind.Std);
             ToolPaleStripButton.Checked = (MainFormControl.Instance.Status.BasemapKind == MapKind.Pale);
             ToolHeaderStripButton.Enabled = DataModel.Instance.MeshPointList.Count > 0;
         }
@@ -302,7 +299,7 @@ namespace CoordAltCorrect.Forms {
         /// <param name="g"></param>
         private void updateLegend(Graphics g) {
             if (DataModel.Instance.MeshPointList.Count == 0
-                || (MapControl.Instance.ZL < Init.Default.MinParamVectorZL && MapControl.Instance.ZL < Init.Default.MinCorrectPosZL)) {
+                || (MapControl.Instance.ZL < CoordAltCommon.Init.Default.MinParamVectorZL && MapControl.Instance.ZL < Init.Default.MinCorrectPosZL)) {
                 LegendPanel.Visible = false;
                 return;
             }
@@ -314,7 +311,7 @@ namespace CoordAltCorrect.Forms {
             var hyokoLabel = HyokoLegendLabel;
             var width = LegendPict.Width;
             var height = LegendPict.Height;
-            var geox = (MapControl.Instance.North - MapControl.Instance.South) / 2;
+            var geox = (MapControl.Instance.North + MapControl.Instance.South) / 2;
             var zl = MapControl.Instance.ZL;
             LegendControl.Instance.DrawLegend(g, suiheiLabel, hyokoLabel, width, height, geox, MainFormControl.Instance.Status, zl);
         }
@@ -347,7 +344,7 @@ namespace CoordAltCorrect.Forms {
         /// ファイル-入力-パラメーターファイル
         /// </summary> 
         private void FileInputParamMenuItem_Click(object sender, EventArgs e) {
-            MainFormControl.Instance.InputParam(this, ParamKind.LatLonAlt);
+            MainFormControl.Instance.InputParam(this, ParamKind.CoordAlt);
             updateDashboard();
             updateToolBar();
         }
@@ -365,7 +362,7 @@ namespace CoordAltCorrect.Forms {
         /// ファイル-入力-パラメーターファイル（公共測量標高成果第2版）
         /// </summary>
         private void FileInputPatchJgdHyokoMenuItem_Click(object sender, EventArgs e) {
-            MainFormControl.Instance.InputParam(this, ParamKind.PatchJGD_H);
+            MainFormControl.Instance.InputParam(this, ParamKind.PatchJGDH);
             updateDashboard();
             updateToolBar();
         }
@@ -405,7 +402,7 @@ namespace CoordAltCorrect.Forms {
         /// KML出力-入力
         /// </summary>
         private void KmlInputMenuItem_Click(object sender, EventArgs e) {
-            InputKmlControl.Instance.InputKml(this, MapControl.Instance, (double)MainFormControl.Instance.Status.OpacityDict[OverlayKind.PatchJgdKML] / 100);
+            InputKmlControl.Instance.InputKml(this, MapControl.Instance, (double)MainFormControl.Instance.Status.OpacityDict[OverlayKind.Kml] / 100);
         }
 
         /// <summary>
@@ -497,7 +494,7 @@ namespace CoordAltCorrect.Forms {
             ViewHyokoMenuItem.Text = "標高方向の倍率: " + MainFormControl.Instance.Status.HyokoArrowPow;
             ViewParamHeaderMenuItem.Enabled = DataModel.Instance.MeshPointList.Count > 0;
             // KMLの透過率
-            ViewOpacityKmlMenuItem.Text = "KMLの透過率: " + MainFormControl.Instance.Status.OpacityDict[OverlayKind.PatchJgdKML].ToString() + "%";
+            ViewOpacityKmlMenuItem.Text = "KMLの透過率: " + MainFormControl.Instance.Status.OpacityDict[OverlayKind.Kml].ToString() + "%";
         }
 
         /// <summary>
@@ -505,9 +502,9 @@ namespace CoordAltCorrect.Forms {
         /// </summary> 
         private void ViewBaseMapMenuItem_DropDownOpened(object sender, EventArgs e) {
             var status = MainFormControl.Instance.Status;
-            ViewStdMapMenuItem.Checked = status.BasemapKind == MapKind.Standard;
+            ViewStdMapMenuItem.Checked = status.BasemapKind == MapKind.Std;
             ViewPaleMapMenuItem.Checked = MapKind.Pale == status.BasemapKind;
-            ViewOrtMapMenuItem.Checked = MapKind.Orthophoto == status.BasemapKind;
+            ViewOrtMapMenuItem.Checked = MapKind.Ort == status.BasemapKind;
             ViewBlankMapMenuItem.Checked = MapKind.Blank == status.BasemapKind;
         }
 
@@ -557,7 +554,7 @@ namespace CoordAltCorrect.Forms {
         /// 表示-基図-標準地図
         /// </summary>
         private void ViewStdMapMenuItem_Click(object sender, EventArgs e) {
-            MainFormControl.Instance.SelectBaseMap(MapKind.Standard);
+            MainFormControl.Instance.SelectBaseMap(MapKind.Std);
             updateToolBar();
         }
 
@@ -573,7 +570,7 @@ namespace CoordAltCorrect.Forms {
         /// 表示-基図-写真
         /// </summary>
         private void ViewOrtMapMenuItem_Click(object sender, EventArgs e) {
-            MainFormControl.Instance.SelectBaseMap(MapKind.Orthophoto);
+            MainFormControl.Instance.SelectBaseMap(MapKind.Ort);
             updateToolBar();
         }
 

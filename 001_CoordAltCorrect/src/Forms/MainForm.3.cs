@@ -100,7 +100,7 @@ namespace CoordAltCorrect.Forms
 
 	        // 高さ取得
 	        if (DataModel.Instance.InputFileInfo.InputParamKind !=
-	            CoordAltCommon.ParamKind.HVDiff)
+	            CoordAltCommon.ParamKind.PatchJGD)
 	        {
 	            object retVal = MapBrowser.Document.InvokeScript("getAlt", new object[] { lat, lon });
 	            if (retVal != null && double.TryParse(retVal.ToString(), out var alt))

@@ -6,10 +6,8 @@ using CoordAltCorrect.Models.Object;
 using CoordAltCorrect.Models.Overlay;
 using System;
 using System.Windows.Forms;
-using CoordAltCommon.Models.Json;
 using CoordAltCommon.Models.Object;
 using System.Linq;
-using CoordAltCommon.Shapes;
 
 namespace CoordAltCorrect.Forms
 {
@@ -297,7 +295,7 @@ namespace CoordAltCorrect.Forms
             {
                 addPowerMenuItem(ViewSuiheiMenuItem.DropDownItems, true, i);
                 addPowerMenuItem(ViewHyokoMenuItem.DropDownItems, false, i);
-                addKmlOpacityMenuItem(ViewOpacityKmlMenuItem.DropDownItems, OverlayKind.KmlLayer, i * 10);
+                addKmlOpacityMenuItem(ViewOpacityKmlMenuItem.DropDownItems, OverlayKind.Kml, i * 10);
             }
         }
 

@@ -121,9 +121,9 @@ namespace CoordAltCommon.Controls
             List<MeshClass> calcList = new List<MeshClass>()
             {
               
-                   MeshClass.FourthMesh,
-                   MeshClass.ThirdMeshCell,
-                   MeshClass.SecondMesh,
+                   MeshClass.Quarter,
+                   MeshClass.Half,
+                   MeshClass.Mesh3,
                 
             };
             foreach (var item in calcList)
@@ -158,34 +158,34 @@ namespace CoordAltCommon.Controls
                                 {
                                     // 存在しているメッシュの場合、登録済みのメッシュの種別を上書き.
                                     meshPoint.MeshKind = sameMesh.MeshKind;
-                                    if (meshPoint.MeshComponent == MeshComponent.No)
+                                    if (meshPoint.MeshComponent == MeshComponent.None)
                                     {
                                         meshPoint.MeshComponent = sameMesh.MeshComponent;
                                     }
 
                                     //　それぞれのグリッド是認標高か浮動成分か
-                                    if (sameMesh.DotComponent == MeshComponent.Both)
+                                    if (sameMesh.DotComponent == MeshComponent.All)
                                     {
                                         continue;
                                     }
                                     // sameは浮動
-                                    else if (sameMesh.DotComponent == MeshComponent.Flot)
+                                    else if (sameMesh.DotComponent == MeshComponent.Elevation)
                                     {
                                         // sameの浮動に対して登録されている経緯度の浮動が異なる場合は
-                                        if (meshPoint.DotComponent == MeshComponent.Absolute || meshPoint.DotComponent == MeshComponent.Both)
+                                        if (meshPoint.DotComponent == MeshComponent.Horizontal || meshPoint.DotComponent == MeshComponent.All)
                                         {
-                                            meshPoint.DotComponent = MeshComponent.Both;
+                                            meshPoint.DotComponent = MeshComponent.All;
                                             meshPoint.Fluct.DoHunByoX = meshPoint.Fluct.DoHunByoX;
                                             meshPoint.Fluct.DoHunByoY = meshPoint.Fluct.DoHunByoY;
                                         }
                                     }
                                     // sameは標高
-                                    else if (sameMesh.DotComponent == MeshComponent.Absolute)
+                                    else if (sameMesh.DotComponent == MeshComponent.Horizontal)
                                     {
                                         // sameの標高に対して登録されている標高の浮動が異なる場合は
-                                        if (meshPoint.DotComponent == MeshComponent.Flot || meshPoint.DotComponent == MeshComponent.Both)
+                                        if (meshPoint.DotComponent == MeshComponent.Elevation || meshPoint.DotComponent == MeshComponent.All)
                                         {
-                                            meshPoint.DotComponent = MeshComponent.Both;
+                                            meshPoint.DotComponent = MeshComponent.All;
                                             meshPoint.Fluct.Alt = meshPoint.Fluct.Alt;
                                         }
                                     }
@@ -213,7 +213,7 @@ namespace CoordAltCommon.Controls
             // 水平面
             if (isSuihei)
             {
-                List<MeshPointObj> fluctObj = meshPointList.Where(e => (e.DotComponent == MeshComponent.Both || e.DotComponent == MeshComponent.Absolute)).ToList();
+                List<MeshPointObj> fluctObj = meshPointList.Where(e => (e.DotComponent == MeshComponent.All || e.DotComponent == MeshComponent.Horizontal)).ToList();
                 if (fluctObj.Count > 0)
                 {
                     maxFluct = fluctObj.Select(e => Math.Sqrt(Math.Pow(Utility.LatByoToMeter(e.Fluct.Lat), 2) + Math.Pow(Utility.LonByoToMeter(e.Fluct.Lon, e.Lat), 2))).Max();
@@ -223,7 +223,7 @@ namespace CoordAltCommon.Controls
             // 鉛直面
             else
             {
-                List<MeshPointObj> fluctObj = meshPointList.Where(e => (e.DotComponent == MeshComponent.Both || e.DotComponent == MeshComponent.Flot)).ToList();
+                List<MeshPointObj> fluctObj = meshPointList.Where(e => (e.DotComponent == MeshComponent.All || e.DotComponent == MeshComponent.Elevation)).ToList();
                 if (fluctObj.Count > 0)
                 {
                     maxFluct = fluctObj.Select(e => e.Fluct.Alt).Max();
@@ -265,9 +265,9 @@ namespace CoordAltCommon.Controls
 
             List<MeshClass> meshClassList = new List<MeshClass>()
             { 
-                                MeshClass.FourthMesh,
-                                MeshClass.ThirdMeshCell,
-                                MeshClass.SecondMesh,
+                                MeshClass.Quarter,
+                                MeshClass.Half,
+                                MeshClass.Mesh3,
 
             };
             foreach (var meshClass in meshClassList)
@@ -297,10 +297,10 @@ namespace CoordAltCommon.Controls
                             bool flg = true;
                             switch (meshClass)
                             {
-                                case MeshClass.ThirdMeshCell:
+                                case MeshClass.Half:
                                     flg = obj.Mesh.MCQ == 1;
                                     break;
-                                case MeshClass.SecondMesh:
+                                case MeshClass.Mesh3:
                                     flg = obj.Mesh.MCQ == 1 && obj.Mesh.MCH == 1;
                                     break;
                             }
@@ -340,7 +340,7 @@ namespace CoordAltCommon.Controls
                         }
 
                         // 最初のメッシュには該当しない
-                        if (swMinPointObj.MeshComponent == MeshComponent.No)
+                        if (swMinPointObj.MeshComponent == MeshComponent.None)
                         {
                             continue;
                         }
@@ -350,14 +350,14 @@ namespace CoordAltCommon.Controls
                     else
                     {
 
-                        var meshComponent = MeshComponent.Both;
+                        var meshComponent = MeshComponent.All;
                         foreach (MeshPointObj obj in meshPointRect)
                         {
-                            if (obj.DotComponent == MeshComponent.Both || obj.DotComponent == meshComponent)
+                            if (obj.DotComponent == MeshComponent.All || obj.DotComponent == meshComponent)
                             {
                                 continue;
                             }
-                            else if (meshComponent == MeshComponent.Both)
+                            else if (meshComponent == MeshComponent.All)
                             {
                                 meshComponent = obj.DotComponent;
                             }
@@ -481,7 +481,7 @@ namespace CoordAltCommon.Controls
         {
             if (meshPointRect.Count != 4)
             {
-                return MeshComponent.No;
+                return MeshComponent.None;
             }
 
             MeshPointObj swMin = null;
@@ -499,21 +499,21 @@ namespace CoordAltCommon.Controls
 
             if (!swMin.isSetMesh)
             {
-                var targetDotComponent = MeshComponent.Both;
+                var targetDotComponent = MeshComponent.All;
                 foreach (MeshPointObj obj in meshPointRect)
                 {
-                    if (obj.DotComponent == MeshComponent.Both
+                    if (obj.DotComponent == MeshComponent.All
                         || obj.DotComponent == targetDotComponent)
                     {
                         continue;
                     }
-                    else if (targetDotComponent == MeshComponent.Both)
+                    else if (targetDotComponent == MeshComponent.All)
                     {
                         targetDotComponent = obj.DotComponent;
                     }
                     else if (targetDotComponent != obj.DotComponent)
                     {
-                        return MeshComponent.No;
+                        return MeshComponent.None;
                     }
                 }
 

@@ -77,13 +77,13 @@ namespace CoordAltCommon.Controls
                     string lonValue = Const.NotOutputValue;
                     string altValue = Const.NotOutputValue;
                     // 水平たわみ成分
-                    if(data.DotComponent == MeshComponent.Suihei || data.DotComponent == (MeshComponent.Suihei | MeshComponent.Hyoko))
+                    if(data.DotComponent == MeshComponent.Horizontal || data.DotComponent == (MeshComponent.Horizontal | MeshComponent.Elevation))
                     {
                         latValue = Utility.PaddingDouble(data.Fluct.Lat, 8);
                         lonValue = Utility.PaddingDouble(data.Fluct.Lon, 8);
                     }
                     // 標高たわみ成分
-                    if (data.DotComponent == MeshComponent.Hyoko || data.DotComponent == (MeshComponent.Suihei | MeshComponent.Hyoko))
+                    if (data.DotComponent == MeshComponent.Elevation || data.DotComponent == (MeshComponent.Horizontal | MeshComponent.Elevation))
                     {
                         altValue = Utility.PaddingDouble(data.Fluct.Alt, 8);
                     }
@@ -121,7 +121,7 @@ namespace CoordAltCommon.Controls
                 {
                     if(data.Mesh.MCH == 1 && data.Mesh.MCQ == 1)
                     {
-                        if (data.DotComponent == MeshComponent.Suihei || data.DotComponent == (MeshComponent.Suihei | MeshComponent.Hyoko))
+                        if (data.DotComponent == MeshComponent.Horizontal || data.DotComponent == (MeshComponent.Horizontal | MeshComponent.Elevation))
                         {
                             var meshCode = string.Format("{0, -8}", data.GetMeshCode(MeshClass.Quarter));
                             var latValue = Utility.DecimalFormat(data.Fluct.Lat, 5, 9);
@@ -161,7 +161,7 @@ namespace CoordAltCommon.Controls
                 {
                     if (data.Mesh.MCH == 1 && data.Mesh.MCQ == 1)
                     {
-                        if (data.DotComponent == MeshComponent.Hyoko || data.DotComponent == (MeshComponent.Suihei | MeshComponent.Hyoko))
+                        if (data.DotComponent == MeshComponent.Elevation || data.DotComponent == (MeshComponent.Horizontal | MeshComponent.Elevation))
                         {
                             var meshCode = string.Format("{0, -8}", data.GetMeshCode(MeshClass.Quarter));
                             var altValue = Utility.DecimalFormat(data.Fluct.Alt, 5, 9);
@@ -431,16 +431,16 @@ namespace CoordAltCommon.Controls
             {
                 case ParamKind.CoordAlt:
 
-                    MeshComponent dotComponent = MeshComponent.Suihei | MeshComponent.Hyoko;
+                    MeshComponent dotComponent = MeshComponent.Horizontal | MeshComponent.Elevation;
 
                     if (dataList[1] == Const.NotOutputValue || dataList[2] == Const.NotOutputValue)
                     {
-                        dotComponent = MeshComponent.Hyoko;
+                        dotComponent = MeshComponent.Elevation;
                     }
 
                     if (dataList[3] == Const.NotOutputValue)
                     {
-                        dotComponent = (dotComponent == (MeshComponent.Suihei | MeshComponent.Hyoko)) ? MeshComponent.Suihei : MeshComponent.Unselect;
+                        dotComponent = (dotComponent == (MeshComponent.Horizontal | MeshComponent.Elevation)) ? MeshComponent.Horizontal : MeshComponent.None;
                     }
 
                     result = new MeshPointObj()
@@ -463,7 +463,7 @@ namespace CoordAltCommon.Controls
                     result = new MeshPointObj()
                     {
                         MeshKind = MeshClass.Quarter,
-                        DotComponent = MeshComponent.Suihei,
+                        DotComponent = MeshComponent.Horizontal,
                         Fluct = new CoordAltValue()
                         {
                             Lat = double.Parse(dataList[1]),
@@ -480,7 +480,7 @@ namespace CoordAltCommon.Controls
                     result = new MeshPointObj()
                     {
                         MeshKind = MeshClass.Quarter,
-                        DotComponent = MeshComponent.Hyoko,
+                        DotComponent = MeshComponent.Elevation,
                         Fluct = new CoordAltValue()
                         {
                             Alt = double.Parse(dataList[1])

@@ -59,7 +59,7 @@ namespace CoordAltCommon.Forms
         private void loadSettings(ParamHeader header, ParamKind paramKind)
         {
             //表示とサイズ
-            if (paramKind == ParamKind.Param)
+            if (paramKind == ParamKind.CoordAlt)
             {
                 ParamHeaderPanel.Visible = true;
                 PatchJGDHeaderPanel.Visible = false;

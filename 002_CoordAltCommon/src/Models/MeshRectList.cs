@@ -50,12 +50,12 @@ namespace CoordAltCommon.Models
             if (meshRectObj == null)
             {
                 MeshCode m5 = MeshControl.Instance.LatLon2MeshCode(lat, lon);
-                MeshCode m6 = MeshControl.Instance.GetUpperNextMeshCode(m5, MeshClass.Second);
-                MeshCode m7 = MeshControl.Instance.GetRightNextMeshCode(m5, MeshClass.Second);
+                MeshCode m6 = MeshControl.Instance.GetUpperNextMeshCode(m5, MeshClass.Mesh3);
+                MeshCode m7 = MeshControl.Instance.GetRightNextMeshCode(m5, MeshClass.Mesh3);
                 meshRectObj = new MeshRectObj()
                 {
                     MeshKind = meshKind,
-                    Range = new Range(m5.Lon(MeshClass.Second), m7.Lon(MeshClass.Second), m5.Lat(MeshClass.Second), m6.Lat(MeshClass.Second)),
+                    Range = new Range(m5.Lon(MeshClass.Mesh3), m7.Lon(MeshClass.Mesh3), m5.Lat(MeshClass.Mesh3), m6.Lat(MeshClass.Mesh3)),
                     MeshComponent = component
                 };
                 Add(meshRectObj);

@@ -1,5 +1,6 @@
 using CoordAltCommon;
 using CoordAltCommon.Models.Object;
+using CoordAltCommon.Units;
 using CoordAltCommon.Utils;
 using CoordAltCorrect.Models.Object;
 using System;
@@ -91,8 +92,8 @@ namespace CoordAltCorrect.Controls.CorrectPos
                 //補正後の値を付け加える
                 CoordAltValue correctedPos = obj.GetCorrectedPos();
 
-                bool isOutputLatLon = ((obj.Component == MeshCommon.MeshComponent.ALL) || (obj.Component == MeshCommon.MeshComponent.LATLON));
-                bool isOutputAlt = ((obj.Component == MeshCommon.MeshComponent.ALL) || (obj.Component == MeshCommon.MeshComponent.ALT));
+                bool isOutputLatLon = ((obj.Component == MeshCommon.MeshComponent.All) || (obj.Component == MeshCommon.MeshComponent.Horizontal));
+                bool isOutputAlt = ((obj.Component == MeshCommon.MeshComponent.All) || (obj.Component == MeshCommon.MeshComponent.Elevation));
 
                 if (this.fileType == LatLonPosType.DoHunByo)
                 {
@@ -114,7 +115,7 @@ namespace CoordAltCorrect.Controls.CorrectPos
                 {
                     double tempLat = Math.Round(correctedPos.Lat * 60 * 60, 5, MidpointRounding.AwayFromZero) / (60 * 60);
                     double tempLon = Math.Round(correctedPos.Lon * 60 * 60, 5, MidpointRounding.AwayFromZero) / (60 * 60);
-                    var tempPos = CalcGeoCoord.LatLon2XY(tempLat, tempLon, obj.HeiChokuPos.Kei, CalcGeoCoord.Sokuchikei.TOKYO);
+                    var tempPos = CalcGeoCoord.LatLon2XY(tempLat, tempLon, obj.HeiChokuPos.Kei, CalcGeoCoord.Sokuchikei.JGD);
                     line += FormatUtil.FormatCorrectPosLonLat(isOutputLatLon ? correctedPos.Lat : obj.Pos.Lat) + " "
                         + FormatUtil.FormatCorrectPosLonLat(isOutputLatLon ? correctedPos.Lon : obj.Pos.Lon) + " "
                         + FormatUtil.FormatCorrectPosXY(isOutputLatLon ? tempPos.X : obj.HeiChokuPos.X) + " "

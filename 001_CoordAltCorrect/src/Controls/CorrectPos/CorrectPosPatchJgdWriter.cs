@@ -113,7 +113,7 @@ namespace CoordAltCorrect.Controls.CorrectPos
                     //平直座標値では確認結果の値と比較するため、端数が違う
                     double tempLat = Math.Round(correctedPos.Lat * 60 * 60, 5, MidpointRounding.AwayFromZero) / (60 * 60);
                     double tempLon = Math.Round(correctedPos.Lon * 60 * 60, 5, MidpointRounding.AwayFromZero) / (60 * 60);
-                    var tempPos = CalcGeoCoord.LatLon2XY(tempLat, tempLon, obj.HeiChokuPos.Kei, CalcGeoCoord.Sokuchikei.TOKYO);
+                    var tempPos = CalcGeoCoord.LatLon2XY(tempLat, tempLon, obj.HeiChokuPos.Kei, CalcGeoCoord.Sokuchikei.JGD);
                     line += FormatUtil.FormatCorrectPosXY(tempPos.X) + " "
                           + FormatUtil.FormatCorrectPosXY(tempPos.Y) + " "
                           + obj.Comment;

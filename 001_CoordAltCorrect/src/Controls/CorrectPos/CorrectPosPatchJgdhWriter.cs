@@ -1,5 +1,6 @@
 using CoordAltCommon;
 using CoordAltCommon.Models.Object;
+using CoordAltCommon.Units;
 using CoordAltCommon.Utils;
 using CoordAltCorrect.Models.Object;
 using System.Collections.Generic;

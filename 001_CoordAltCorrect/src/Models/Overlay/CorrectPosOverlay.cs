@@ -68,7 +68,7 @@ namespace CoordAltCorrect.Models.Overlay {
 
 			if(this.IsSuihei) {
 				//水平補正量が死んでるなら生成しない
-				if((fluctObj.Component == MeshComponent.Full || fluctObj.Component == MeshComponent.Position) && fluctObj.Fluct.Lon != Const.NotUseValue && fluctObj.Fluct.Lat != Const.NotUseValue) {
+				if((fluctObj.Component == MeshComponent.All || fluctObj.Component == MeshComponent.Horizontal) && fluctObj.Fluct.Lon != Const.NotUseValue && fluctObj.Fluct.Lat != Const.NotUseValue) {
 					toPos = new Position() {
 						X = basePos.X + fluctObj.Fluct.Lon * pow,
 						Y = forImage ? (basePos.Y - fluctObj.Fluct.Lat * pow) : (basePos.Y + fluctObj.Fluct.Lat * pow)
@@ -80,7 +80,7 @@ namespace CoordAltCorrect.Models.Overlay {
 					};
 				}
 			}else {
-				if((fluctObj.Component == MeshComponent.Full || fluctObj.Component == MeshComponent.Altitude) && fluctObj.Fluct.Alt != Const.NotUseValue) {
+				if((fluctObj.Component == MeshComponent.All || fluctObj.Component == MeshComponent.Elevation) && fluctObj.Fluct.Alt != Const.NotUseValue) {
 					toPos = new Position() {
 						X = basePos.X,
 						Y = forImage ? (basePos.Y - fluctObj.Fluct.Alt * pow) : (basePos.Y + fluctObj.Fluct.Alt * pow)
@@ -131,15 +131,15 @@ namespace CoordAltCorrect.Models.Overlay {
 			var alt1Byo = Const.MaskedString;
 			var alt2 = Const.MaskedString;
 			//入力パラメータファイルが水平直角のときは緯度出力しない
-			if(inputParamKind == ParamKind.DoHun || inputParamKind == ParamKind.PositionAndAltitude) {
+			if(inputParamKind == ParamKind.CoordAlt || inputParamKind == ParamKind.PatchJGDH) {
 				alt1 = Utils.FormatUtil.FormatFluctAlt(c.Pos.Alt);
-				if(meshComponent == MeshComponent.Full || meshComponent == MeshComponent.Position) {
+				if(meshComponent == MeshComponent.All || meshComponent == MeshComponent.Horizontal) {
 					lat1sByo = Utils.FormatUtil.FormatByo(c.Fluct.Lat);
 					lon1sByo = Utils.FormatUtil.FormatByo(c.Fluct.Lon);
 					lat2s = Utility.CreateDoHunByoString(correctPos.Lat);
 					lon2s = Utility.CreateDoHunByoString(correctPos.Lon);
 				}
-				if(meshComponent == MeshComponent.Full || meshComponent == MeshComponent.Altitude) {
+				if(meshComponent == MeshComponent.All || meshComponent == MeshComponent.Elevation) {
 					alt1Byo = Utils.FormatUtil.FormatAlt(c.Fluct.Alt);
 					alt2 = Utils.FormatUtil.FormatCorrectPosAlt(correctPos.Alt);
 				}
@@ -160,11 +160,11 @@ namespace CoordAltCorrect.Models.Overlay {
 				var corX = Const.MaskedString;
 				var corY = Const.MaskedString;
 
-				if(inputParamKind == ParamKind.DoHun || inputParamKind == ParamKind.HeiChoku) {
-					if(meshComponent == MeshComponent.Full || meshComponent == MeshComponent.Position) {
+				if(inputParamKind == ParamKind.CoordAlt || inputParamKind == ParamKind.PatchJGD) {
+					if(meshComponent == MeshComponent.All || meshComponent == MeshComponent.Horizontal) {
 						var corLat = Math.Round(correctPos.Lat * 3600, 5, MidpointRounding.AwayFromZero) / 3600d;
 						var corLon = Math.Round(correctPos.Lon * 3600, 5, MidpointRounding.AwayFromZero) / 3600d;
-						var p = Utils.CalcGeoCoord.LatLon2XY(corLat, corLon, c.HeiChokuPos.Kei, Utils.CalcGeoCoord.Sokuchikei.Tokyo);
+						var p = Utils.CalcGeoCoord.LatLon2XY(corLat, corLon, c.HeiChokuPos.Kei, Utils.CalcGeoCoord.Sokuchikei.JGD);
 
 						fX = Utils.FormatUtil.FormatCorrectPosXY(c.HeiChokuPos.X - p.X);
 						fY = Utils.FormatUtil.FormatCorrectPosXY(c.HeiChokuPos.Y - p.Y);

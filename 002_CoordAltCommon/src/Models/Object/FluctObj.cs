@@ -17,7 +17,7 @@ namespace CoordAltCommon.Models.Object {
         }
         public FluctObj() {
             Fluct = new CoordAltValue();
-            Component = MeshComponent.Kanyo;
+            Component = MeshComponent.None;
         }
 
         public FluctObj Copy() {

@@ -3,7 +3,7 @@ using MeshCommon;
 
 namespace CoordAltCommon.Models.Object {
     public class MeshPointObj {
-        MeshComponent dotComponent = MeshComponent.Kanyo;
+        MeshComponent dotComponent = MeshComponent.None;
         public MeshComponent DotComponent {
             get {
                 return dotComponent;
@@ -13,7 +13,7 @@ namespace CoordAltCommon.Models.Object {
             }
         }
 
-        MeshComponent meshComponent = MeshComponent.Kanyo;
+        MeshComponent meshComponent = MeshComponent.None;
         public MeshComponent MeshComponent {
             get {
                 return meshComponent;

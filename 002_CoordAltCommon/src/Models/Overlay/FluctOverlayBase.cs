@@ -105,8 +105,8 @@ namespace CoordAltCommon.Models.Overlay
             {
                 if (fluctObj.Pos == null) continue;
                 if (fluctObj.Fluct == null) continue;
-                if (IsSuihei && fluctObj.Component == MeshComponent.Hyoko) continue;
-                if (!IsSuihei && fluctObj.Component == MeshComponent.Suihei) continue;
+                if (IsSuihei && fluctObj.Component == MeshComponent.Elevation) continue;
+                if (!IsSuihei && fluctObj.Component == MeshComponent.Horizontal) continue;
 
                 Position fromPos = new Position(fluctObj.Pos.Lon, fluctObj.Pos.Lat);
                 Position toPos = getToPos(fluctObj, fromPos, arrowLength, false);
@@ -127,12 +127,12 @@ namespace CoordAltCommon.Models.Overlay
             StringBuilder sbTable = new StringBuilder();
             sbTable.Append("<![CDATA[");
             sbTable.Append("<table border=\"1\">");
-            if (fluctObj.Component == MeshComponent.All || fluctObj.Component == MeshComponent.Suihei)
+            if (fluctObj.Component == MeshComponent.All || fluctObj.Component == MeshComponent.Horizontal)
             {
-                sbTable.Append(String.Format("<tr><th>緯度:</th><td>{0}度</td><th>緯度変化量:</th><td>{1}秒 ({2}m)</td></tr>", FormatUtil.FormatDo(fluctObj.Pos.Lat), FormatUtil.FormatFluctByo(fluctObj.Fluct.Lat), FormatUtil.FormatFluctAlt(fluctObj.Fluct.Lat.LatByoToMeter())));
-                sbTable.Append(String.Format("<tr><th>経度:</th><td>{0}度</td><th>経度変化量:</th><td>{1}秒 ({2}m)</td></tr>", FormatUtil.FormatDo(fluctObj.Pos.Lon), FormatUtil.FormatFluctByo(fluctObj.Fluct.Lon), FormatUtil.FormatFluctAlt(fluctObj.Fluct.Lon.LonByoToMeter(fluctObj.Pos.Lat))));
+                sbTable.Append(String.Format("<tr><th>緯度:</th><td>{0}度</td><th>緯度変化量:</th><td>{1}秒 ({2}m)</td></tr>", FormatUtil.FormatDo(fluctObj.Pos.Lat), FormatUtil.FormatFluctByo(fluctObj.Fluct.Lat), FormatUtil.FormatFluctAlt(Utility.LatByoToMeter(fluctObj.Fluct.Lat))));
+                sbTable.Append(String.Format("<tr><th>経度:</th><td>{0}度</td><th>経度変化量:</th><td>{1}秒 ({2}m)</td></tr>", FormatUtil.FormatDo(fluctObj.Pos.Lon), FormatUtil.FormatFluctByo(fluctObj.Fluct.Lon), FormatUtil.FormatFluctAlt(Utility.LonByoToMeter(fluctObj.Fluct.Lon, fluctObj.Pos.Lat))));
             }
-            if (fluctObj.Component == MeshComponent.All || fluctObj.Component == MeshComponent.Hyoko)
+            if (fluctObj.Component == MeshComponent.All || fluctObj.Component == MeshComponent.Elevation)
             {
                 sbTable.Append(String.Format("<tr><th>標高:</th><td>{0}m</td><th>標高変化量:</th><td>{1}m</td></tr>", FormatUtil.FormatAlt(fluctObj.Pos.Alt), FormatUtil.FormatFluctAlt(fluctObj.Fluct.Alt)));
             }

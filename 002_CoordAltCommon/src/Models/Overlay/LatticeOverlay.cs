@@ -12,11 +12,11 @@ namespace CoordAltCommon.Models.Overlay {
             Type = OverlayKind.Lattice;
 
             if (key == OverlayKey.LatticeMesh2) {
-                MeshKind = MeshCommon.MeshClass.HalfMinute;
+                MeshKind = MeshCommon.MeshClass.Mesh2;
                 minZL = Init.Default.MinLatticeMesh2ZL;
             }
             else if (key == OverlayKey.LatticeMesh) {
-                MeshKind = MeshCommon.MeshClass.Minute;
+                MeshKind = MeshCommon.MeshClass.Mesh3;
                 minZL = Init.Default.MinLatticeMeshZL;
             }
             else if (key == OverlayKey.LatticeHalf) {
@@ -61,10 +61,10 @@ namespace CoordAltCommon.Models.Overlay {
         System.Drawing.Color getColor(int zoomLevel) {
             var color = System.Drawing.Color.Gray;
             switch (MeshKind) {
-                case MeshCommon.MeshClass.HalfMinute:
+                case MeshCommon.MeshClass.Mesh2:
                     color = System.Drawing.Color.FromArgb(0, 0, 0);
                     break;
-                case MeshCommon.MeshClass.Minute:
+                case MeshCommon.MeshClass.Mesh3:
                     color = System.Drawing.Color.FromArgb(0, 0, 0);
                     break;
                 case MeshCommon.MeshClass.Half:
@@ -79,9 +79,9 @@ namespace CoordAltCommon.Models.Overlay {
 
         public override bool IsAvailableZoom(int zoomLevel) {
             switch (MeshKind) {
-                case MeshCommon.MeshClass.HalfMinute:
+                case MeshCommon.MeshClass.Mesh2:
                     return zoomLevel >= minZL;
-                case MeshCommon.MeshClass.Minute:
+                case MeshCommon.MeshClass.Mesh3:
                     return zoomLevel >= minZL;
                 case MeshCommon.MeshClass.Half:
                     return zoomLevel >= minZL;
@@ -93,9 +93,9 @@ namespace CoordAltCommon.Models.Overlay {
 
         int getPenWidth(int zoomLevel) {
             switch (MeshKind) {
-                case MeshCommon.MeshClass.HalfMinute:
+                case MeshCommon.MeshClass.Mesh2:
                     return 2;
-                case MeshCommon.MeshClass.Minute:
+                case MeshCommon.MeshClass.Mesh3:
                     return 1;
                 case MeshCommon.MeshClass.Half:
                     return 1;

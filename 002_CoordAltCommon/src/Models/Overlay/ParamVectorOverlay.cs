@@ -91,7 +91,7 @@ namespace CoordAltCommon.Models.Overlay
             Position toPos = null;
             if (IsSuihei)
             {
-                if (meshPointObj.DotComponent != MeshComponent.All && meshPointObj.DotComponent != MeshComponent.Suihei)
+                if (meshPointObj.DotComponent != MeshComponent.All && meshPointObj.DotComponent != MeshComponent.Horizontal)
                 {
                     toPos = new Position() { X = basePos.X, Y = basePos.Y };
                 }
@@ -102,7 +102,7 @@ namespace CoordAltCommon.Models.Overlay
             }
             else
             {
-                if (meshPointObj.DotComponent != MeshComponent.All && meshPointObj.DotComponent != MeshComponent.Hyoko)
+                if (meshPointObj.DotComponent != MeshComponent.All && meshPointObj.DotComponent != MeshComponent.Elevation)
                 {
                     toPos = new Position() { X = basePos.X, Y = basePos.Y };
                 }
@@ -138,8 +138,8 @@ namespace CoordAltCommon.Models.Overlay
 
             foreach (MeshPointObj meshPointObj in model.MeshPointList)
             {
-                if (IsSuihei && meshPointObj.DotComponent == MeshComponent.Hyoko) continue;
-                if (!IsSuihei && meshPointObj.DotComponent == MeshComponent.Suihei) continue;
+                if (IsSuihei && meshPointObj.DotComponent == MeshComponent.Elevation) continue;
+                if (!IsSuihei && meshPointObj.DotComponent == MeshComponent.Horizontal) continue;
 
                 Position fromPos = new Position(meshPointObj.Lon, meshPointObj.Lat);
                 Position toPos = getToPos(meshPointObj, fromPos, arrowLength,false);

@@ -126,20 +126,14 @@ namespace CoordAltCommon
         /// </summary>
         public static string CreateDoHunByoString(double lonlat)
         {
-            string s1 = Math.Floor(lonlat).ToString();
-            double hun = (lonlat - Math.Floor(lonlat)) * 60;
-            double byo = (hun - Math.Floor(hun)) * 60;
-            string s2 = Math.Round((byo - Math.Floor(byo)) * 100000, MidpointRounding.AwayFromZero).ToString();
-            if (s2.Length < 5)
-            {
-                s2 = s2.PadLeft(5, '0');
-            }
-            else if (s2.Length > 5)
-            {
-                s2 = s2.Substring(0, 5);
-            }
+            // 1/100000秒単位に丸めてから分ける (秒の端数の繰り上がりで 47.10000 秒のようにならないため)
+            long value = (long)Math.Round(lonlat * 3600 * 100000, MidpointRounding.AwayFromZero);
+            string s1 = (value / 360000000).ToString();
+            long hun = value / 6000000 % 60;
+            long byo = value / 100000 % 60;
+            string s2 = (value % 100000).ToString("00000");
 
-            string result = s1 + Math.Floor(hun).ToString("00") + Math.Floor(byo).ToString("00") + "." + s2;
+            string result = s1 + hun.ToString("00") + byo.ToString("00") + "." + s2;
 
             return result;
         }

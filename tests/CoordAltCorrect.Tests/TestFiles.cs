@@ -12,12 +12,6 @@ namespace CoordAltCorrect.Tests
     {
         public static readonly Encoding Sjis = Encoding.GetEncoding("Shift-JIS");
 
-        static TestFiles()
-        {
-            // 設定ファイル (user.config) を試験用の場所へ
-            Environment.SetEnvironmentVariable("HOME", Path.Combine(Path.GetTempPath(), "cac-tests-home"));
-        }
-
         public static string Write(string name, params string[] lines)
         {
             var dir = Path.Combine(Path.GetTempPath(), "cac-tests");

@@ -377,9 +377,9 @@ namespace CoordAltCorrect.Controls
                 double latMin = Models.DataModel.Instance.MeshPointList.Min(e => e.Lat);
                 MapControl.Instance.FitMap(latMax, lonMin, latMin, lonMax);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show(owner, "パラメータファイルの入力に失敗しました。\n", CoordAltCommon.MessageBoxTitle.Error,
+                MessageBox.Show(owner, "パラメータファイルの入力に失敗しました。\n" + ex.Message, CoordAltCommon.MessageBoxTitle.Error,
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -432,9 +432,9 @@ namespace CoordAltCorrect.Controls
                 double latMin = Models.DataModel.Instance.CorrectObjList.Min(e => e.Pos.Lat);
                 MapControl.Instance.FitMap(latMax, lonMin, latMin, lonMax);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show(owner, "座標ファイルの入力に失敗しました。",
+                MessageBox.Show(owner, "座標ファイルの入力に失敗しました。\n" + ex.Message,
                     CoordAltCommon.MessageBoxTitle.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 

@@ -473,16 +473,16 @@ namespace CoordAltCorrect.Forms {
             // 
             // DashboardPanel
             // 
-            this.DashboardPanel.Controls.Add(this.InputParamPanel);
-            this.DashboardPanel.Controls.Add(this.panel8);
-            this.DashboardPanel.Controls.Add(this.LegendPanel);
-            this.DashboardPanel.Controls.Add(this.LegendSepaPanel);
-            this.DashboardPanel.Controls.Add(this.InputPosFilePanel);
-            this.DashboardPanel.Controls.Add(this.panel3);
-            this.DashboardPanel.Controls.Add(this.InputPanel);
-            this.DashboardPanel.Controls.Add(this.FluctLayoutPanel);
-            this.DashboardPanel.Controls.Add(this.panel11);
             this.DashboardPanel.Controls.Add(this.OutputPanel);
+            this.DashboardPanel.Controls.Add(this.panel11);
+            this.DashboardPanel.Controls.Add(this.FluctLayoutPanel);
+            this.DashboardPanel.Controls.Add(this.InputPanel);
+            this.DashboardPanel.Controls.Add(this.panel3);
+            this.DashboardPanel.Controls.Add(this.InputPosFilePanel);
+            this.DashboardPanel.Controls.Add(this.LegendSepaPanel);
+            this.DashboardPanel.Controls.Add(this.LegendPanel);
+            this.DashboardPanel.Controls.Add(this.panel8);
+            this.DashboardPanel.Controls.Add(this.InputParamPanel);
             this.DashboardPanel.Controls.Add(this.panel10);
             this.DashboardPanel.Controls.Add(this.LonLatPanel);
             this.DashboardPanel.AutoScroll = true;
@@ -502,7 +502,7 @@ namespace CoordAltCorrect.Forms {
             this.InputParamPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.InputParamPanel.Size = new System.Drawing.Size(303, 74);
             this.InputParamPanel.Name = "InputParamPanel";
-            this.InputParamPanel.TabIndex = 11;
+            this.InputParamPanel.TabIndex = 2;
             // 
             // label16
             // 
@@ -534,7 +534,7 @@ namespace CoordAltCorrect.Forms {
             this.InputPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.InputPanel.Size = new System.Drawing.Size(303, 206);
             this.InputPanel.Name = "InputPanel";
-            this.InputPanel.TabIndex = 5;
+            this.InputPanel.TabIndex = 8;
             // 
             // panel4
             // 
@@ -858,7 +858,7 @@ namespace CoordAltCorrect.Forms {
             this.panel8.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel8.Size = new System.Drawing.Size(303, 4);
             this.panel8.Name = "panel8";
-            this.panel8.TabIndex = 10;
+            this.panel8.TabIndex = 3;
             // 
             // panel11
             // 
@@ -866,7 +866,7 @@ namespace CoordAltCorrect.Forms {
             this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel11.Size = new System.Drawing.Size(303, 4);
             this.panel11.Name = "panel11";
-            this.panel11.TabIndex = 3;
+            this.panel11.TabIndex = 10;
             // 
             // label23
             // 
@@ -888,7 +888,7 @@ namespace CoordAltCorrect.Forms {
             this.FluctLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.FluctLayoutPanel.Size = new System.Drawing.Size(303, 128);
             this.FluctLayoutPanel.Name = "FluctLayoutPanel";
-            this.FluctLayoutPanel.TabIndex = 4;
+            this.FluctLayoutPanel.TabIndex = 9;
             // 
             // FluctButtonPanel
             // 
@@ -1007,7 +1007,7 @@ namespace CoordAltCorrect.Forms {
             this.OutputPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.OutputPanel.Size = new System.Drawing.Size(303, 150);
             this.OutputPanel.Name = "OutputPanel";
-            this.OutputPanel.TabIndex = 2;
+            this.OutputPanel.TabIndex = 11;
             // 
             // label28
             // 
@@ -1409,7 +1409,7 @@ namespace CoordAltCorrect.Forms {
             this.InputPosFilePanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.InputPosFilePanel.Size = new System.Drawing.Size(303, 74);
             this.InputPosFilePanel.Name = "InputPosFilePanel";
-            this.InputPosFilePanel.TabIndex = 7;
+            this.InputPosFilePanel.TabIndex = 6;
             // 
             // InputPosFileLabel
             // 
@@ -1437,7 +1437,7 @@ namespace CoordAltCorrect.Forms {
             this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel3.Size = new System.Drawing.Size(303, 4);
             this.panel3.Name = "panel3";
-            this.panel3.TabIndex = 6;
+            this.panel3.TabIndex = 7;
             // 
             // CorrectPosOutputButton
             // 
@@ -1852,7 +1852,7 @@ namespace CoordAltCorrect.Forms {
             this.LegendPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.LegendPanel.Size = new System.Drawing.Size(303, 88);
             this.LegendPanel.Name = "LegendPanel";
-            this.LegendPanel.TabIndex = 9;
+            this.LegendPanel.TabIndex = 4;
             // 
             // panel7
             // 
@@ -1929,7 +1929,7 @@ namespace CoordAltCorrect.Forms {
             this.LegendSepaPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.LegendSepaPanel.Size = new System.Drawing.Size(303, 4);
             this.LegendSepaPanel.Name = "LegendSepaPanel";
-            this.LegendSepaPanel.TabIndex = 8;
+            this.LegendSepaPanel.TabIndex = 5;
             // 
             // InputLonLatButton
             // 

@@ -161,6 +161,27 @@ namespace CoordAltCorrect.Tests
         }
 
         [Fact]
+        public void LegendArrowFollowsTheMapsLatitude()
+        {
+            input("inputParamFile", TestFiles.PhvpGrid(), ParamKind.CoordAlt);
+            new MapHost(form).MapMoved(35.68, 139.62, 35.66, 139.645, 12);
+            using (var bitmap = new Bitmap(200, 60))
+            {
+                using (var g = Graphics.FromImage(bitmap))
+                {
+                    typeof(MainForm).GetMethod("updateLegend", Any).Invoke(form, new object[] { g });
+                }
+                Assert.Equal("[50cm]", get<Label>("SuiheiLegendLabel").Text);
+                var right = 0;
+                for (var x = 0; x < bitmap.Width; x++)
+                    for (var y = 0; y < bitmap.Height; y++)
+                        if (bitmap.GetPixel(x, y).ToArgb() == Const.FluctSuiheiColor.ToArgb()) right = Math.Max(right, x);
+                var dx = Utility.MeterToLon(0.5, 35.67) * CoordAltCommon.Utils.DrawUtil.GetArrowPow(12, MainFormControl.Instance.Status, true);
+                Assert.InRange(right - 50, dx - 2, dx + 2);
+            }
+        }
+
+        [Fact]
         public void ChangesBaseMapAndKmlLayerAndSavesSettingsOnClose()
         {
             click("ViewPaleMapMenuItem_Click");

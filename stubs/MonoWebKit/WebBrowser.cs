@@ -15,7 +15,7 @@ using Mono.WebBrowser.DOM;
 
 namespace Mono.WebKit
 {
-    /// <summary>何も描かないブラウザエンジン。Go で読み込み完了を知らせるだけ。</summary>
+    /// <summary>何も描かないブラウザエンジン。Go・Reload で読み込み完了を知らせるだけ。</summary>
     public class WebBrowser : IWebBrowser
     {
         internal string url = "about:blank";
@@ -69,15 +69,23 @@ namespace Mono.WebKit
         {
             url = Uri.TryCreate(target, UriKind.Absolute, out _) ? target : "about:blank";
             string u = url;
-            SendOrPostCallback raise = _ =>
-            {
-                LoadStarted?.Invoke(this, new LoadStartedEventArgs(u, ""));
-                LoadCommited?.Invoke(this, new LoadCommitedEventArgs(u));
-                LoadFinished?.Invoke(this, new LoadFinishedEventArgs(u));
-            };
             var context = SynchronizationContext.Current;
-            if (context != null) context.Post(raise, null);
-            else raise(null);
+            if (context != null) context.Post(_ => loaded(u), null);
+            else loaded(u);
+        }
+
+        /// <summary>
+        /// 今の url の読み込み直しとして、同じ 3 つのイベントをすぐに発生させる。
+        /// Mono の WebBrowser はモーダルダイアログを閉じて所有フォームが有効に戻ると Refresh で Document を捨てて
+        /// Reload を呼ぶので、ダイアログの後の処理が地図を呼ぶ前に読み込みを終えておく。
+        /// </summary>
+        internal void Reload() { loaded(url); }
+
+        void loaded(string u)
+        {
+            LoadStarted?.Invoke(this, new LoadStartedEventArgs(u, ""));
+            LoadCommited?.Invoke(this, new LoadCommitedEventArgs(u));
+            LoadFinished?.Invoke(this, new LoadFinishedEventArgs(u));
         }
     }
 
@@ -99,6 +107,9 @@ namespace Mono.WebKit
             {
                 case "Go":
                     if (call.ArgCount > 0 && call.GetArg(0) is string target) owner.Go(target);
+                    break;
+                case "Reload":
+                    owner.Reload();
                     break;
                 case "InvokeScript":
                     Console.Error.WriteLine(call.GetArg(0));

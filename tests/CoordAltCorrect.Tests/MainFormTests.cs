@@ -78,6 +78,8 @@ namespace CoordAltCorrect.Tests
         [Fact]
         public void LoadsParametersCorrectsPointInEachFormAndClears()
         {
+            // ShowDialog がするように所有フォームを無効にして戻す (Mono はここで WebBrowser を再読み込みする)
+            form.Enabled = false; form.Enabled = true;
             input("inputParamFile", TestFiles.PhvpGrid(), ParamKind.CoordAlt);
             Assert.Equal("param.phvp - Ver.1", get<Label>("ParamFileLabel").Text);
             Assert.True(get<Panel>("InputPanel").Visible);

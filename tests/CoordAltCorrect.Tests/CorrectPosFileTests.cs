@@ -103,6 +103,8 @@ namespace CoordAltCorrect.Tests
             Assert.Contains("# 補正区分: 水平成分のみ", lines);
             Assert.Equal("354007.50000 1393748.00000 354010.30000 1393751.80000 in", lines[lines.Length - 2]);
             Assert.Equal("360000.00000 1400000.00000 -9999. -9999. out", lines[lines.Length - 1]);
+            lines = write(ParamKind.PatchJGD, LatLonPosType.Do, correct(CorrectPosControl.Instance.InputDoFluctObj(deg), TestFiles.PatchJgd(), ParamKind.PatchJGD));
+            Assert.Equal("36.000000000 140.000000000 -9999. -9999. -9999. -9999. out", lines[lines.Length - 1]);
 
             var xy = CalcGeoCoord.LatLon2XY(TestFiles.InsideLat, TestFiles.InsideLon, 9, CalcGeoCoord.Sokuchikei.JGD);
             var plane = TestFiles.Write("two.xy", xy.X + " " + xy.Y + " 9 10.0 in", "0 0 9 5.0 out");

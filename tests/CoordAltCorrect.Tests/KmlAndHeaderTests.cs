@@ -70,7 +70,7 @@ namespace CoordAltCorrect.Tests
                 Assert.Equal(kind != ParamKind.PatchJGDH, text.Contains("<styleUrl>#suiheiStyle</styleUrl>"));
                 Assert.Equal(kind != ParamKind.PatchJGD, text.Contains("<styleUrl>#hyokoStyle</styleUrl>"));
                 Assert.Equal(kind != ParamKind.PatchJGD, text.Contains("<td>0.2800m</td>"));
-                Assert.Equal(kind == ParamKind.CoordAlt, text.Contains("<td>2.80000秒</td>"));
+                Assert.Equal(kind != ParamKind.PatchJGDH, text.Contains("<td>2.80000秒</td>"));
             }
             DataModel.Instance.CorrectObjList.Clear();
         }
@@ -90,6 +90,7 @@ namespace CoordAltCorrect.Tests
                 Assert.True(field<Panel>(form, "ParamHeaderPanel").Visible);
                 Assert.False(field<Panel>(form, "PatchJGDHeaderPanel").Visible);
                 Assert.Equal("Ver.1", field<TextBox>(form, "VersionTextBox").Text);
+                Assert.Equal(phvp.Target, field<TextBox>(form, "TargetTextBox").Lines);
                 Assert.True(field<TextBox>(form, "WorkTitleTextBox").ReadOnly);
                 Assert.Equal(FormBorderStyle.FixedSingle, form.FormBorderStyle);
             }

@@ -119,6 +119,14 @@ namespace CoordAltCorrect.Tests
             Assert.Empty(DataModel.Instance.MeshPointList);
             Assert.Equal("未入力", get<Label>("ParamFileLabel").Text);
             Assert.False(get<Panel>("InputPanel").Visible);
+
+            // 標高のみのパラメータでは平面直角座標は入力値のまま (入力欄が後で空になっても)
+            input("inputParamFile", TestFiles.PatchJgdh(), ParamKind.PatchJGDH);
+            click("FluctButton_Click");
+            get<TextBox>("XHeiChokuTextBox").Text = "";
+            typeof(MainForm).GetMethod("updateDashboard", Any).Invoke(form, null);
+            Assert.Equal(CoordAltCommon.Utils.FormatUtil.FormatCorrectPosXY(xy.X), get<Label>("CorrectPosXHeiChokuLabel").Text);
+            Assert.Equal("10.2800", get<Label>("CorrectPosAltLabel").Text);
         }
 
         static int count(Bitmap bitmap, Color color)

@@ -84,6 +84,22 @@ namespace CoordAltCorrect.Tests
         }
 
         [Fact]
+        public void MergeTakesTheMissingComponentFromTheExistingPoint()
+        {
+            // 標高のみの点に水平のみの点を重ねる、またその逆
+            foreach (var lines in new[] { new[] { "53394500 -9999. -9999. 0.10000", "53394500 1.00000 2.00000 -9999." }, new[] { "53394500 1.00000 2.00000 -9999.", "53394500 -9999. -9999. 0.10000" } })
+            {
+                var model = new CoordAltCommon.Models.MeshPointModel();
+                model[MeshClass.Half] = ParamControl.Instance.InputParameter(TestFiles.Phvp(lines[0]), ParamKind.CoordAlt).Item2;
+                model[MeshClass.Mesh3] = ParamControl.Instance.InputParameter(TestFiles.Phvp(lines[1]), ParamKind.CoordAlt).Item2;
+                var merged = Assert.Single(ParamAnalyzeControl.Instance.MergeMeshPoint(model).Item1);
+                Assert.Equal(MeshComponent.All, merged.DotComponent);
+                Assert.Equal(1.0, merged.Fluct.Lat, 9);
+                Assert.Equal(0.1, merged.Fluct.Alt, 9);
+            }
+        }
+
+        [Fact]
         public void FinerGridIsUsedFirst()
         {
             // 1/2 メッシュの格子点 (53394500-1 の四隅) があればそちらで補間する

@@ -160,7 +160,7 @@ namespace CoordAltCorrect.Controls
         /// <returns></returns>
         private string[] split(string line, int lineCount, int minValue)
         {
-            string[] terms = Regex.Replace(line, " +", " ").Split(' ');
+            string[] terms = Regex.Replace(line.TrimStart(), "[ \t]+", " ").Split(' ');
             if (terms.Length < minValue)
             {
                 throw new Exception(string.Format("{0}行目: 1行あたりのデータ数が不足しています。", lineCount));

@@ -184,8 +184,10 @@ namespace CoordAltCorrect.Controls
         /// <param name="owner"></param>
         public void ParamFileHeaderInfo(Form owner)
         {
-            HeaderForm form = new HeaderForm(Models.DataModel.Instance.ParamHeader, Models.DataModel.Instance.InputFileInfo.InputParamKind, true);
-            form.ShowDialog(owner);
+            using (HeaderForm form = new HeaderForm(Models.DataModel.Instance.ParamHeader, Models.DataModel.Instance.InputFileInfo.InputParamKind, true))
+            {
+                form.ShowDialog(owner);
+            }
         }
 
         /// <summary>

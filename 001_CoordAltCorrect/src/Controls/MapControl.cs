@@ -98,6 +98,7 @@ namespace CoordAltCorrect.Controls
             }
             catch (Exception)
             {
+                return;
             }
 
             try

@@ -165,8 +165,8 @@ namespace CoordAltCorrect.Forms {
                         var reqLatLocal = Math.Round(reqLat * 3600, 5, MidpointRounding.AwayFromZero) / 3600;
                         var reqLonLocal = Math.Round(reqLon * 3600, 5, MidpointRounding.AwayFromZero) / 3600;
                         var xy = CalcGeoCoord.LatLon2XY(reqLatLocal, reqLonLocal, kei, CalcGeoCoord.Sokuchikei.JGD);
-                        CorrectPosXHeiChokuLabel.Text = FormatUtil.FormatCorrectPosXY(latlonFlag ? xy.X : double.Parse(XHeiChokuTextBox.Text));
-                        CorrectPosYHeiChokuLabel.Text = FormatUtil.FormatCorrectPosXY(latlonFlag ? xy.Y : double.Parse(YHeiChokuTextBox.Text));
+                        CorrectPosXHeiChokuLabel.Text = FormatUtil.FormatCorrectPosXY(latlonFlag ? xy.X : correctObj.HeiChokuPos.X);
+                        CorrectPosYHeiChokuLabel.Text = FormatUtil.FormatCorrectPosXY(latlonFlag ? xy.Y : correctObj.HeiChokuPos.Y);
                         CorrectPosKeiLabel.Text = kei.ToString();
                         FluctDoHunByoPanel.Visible = false;
                         FluctDoPanel.Visible = false;
@@ -594,8 +594,9 @@ namespace CoordAltCorrect.Forms {
         #region メニュー - ヘルプ
 
         private void HelpVersionMenuItem_Click(object sender, EventArgs e) {
-            VersionForm form = new VersionForm();
-            form.ShowDialog(this);
+            using (VersionForm form = new VersionForm()) {
+                form.ShowDialog(this);
+            }
         }
 
         #endregion メニュー - ヘルプ

@@ -248,17 +248,22 @@ namespace CoordAltCorrect.Forms
 	    /// <summary>凡例更新</summary>
 	    public void UpdateLegend()
 		{
-	        updateLegend(LegendPict.CreateGraphics());
+	        using (var g = LegendPict.CreateGraphics())
+	        {
+	            updateLegend(g);
+	        }
 		}
 	    
 	    /// <summary>色配置設定ダイアログを表示する</summary>
 	    private void VectorColorMenuItem_Click(object sender, EventArgs e)
 	    {
-	        var form = new VectorColorConfigForm();
-	        if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+	        using (var form = new VectorColorConfigForm())
 	        {
-	            // 地図の再描画
-	            MapControl.Instance.DrawOverlay();
+	            if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+	            {
+	                // 地図の再描画
+	                MapControl.Instance.DrawOverlay();
+	            }
 	        }
 	    }
 

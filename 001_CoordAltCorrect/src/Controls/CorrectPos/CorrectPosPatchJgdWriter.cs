@@ -123,7 +123,7 @@ namespace CoordAltCorrect.Controls.CorrectPos
             }
             else
             {
-                line += "-9999. -9999. "
+                line += (this.fileType == LatLonPosType.Do ? "-9999. -9999. -9999. -9999. " : "-9999. -9999. ")
                     + obj.Comment;
             }
 

@@ -130,15 +130,18 @@ namespace CoordAltCorrect.Models.Overlay {
 			var alt1 = Const.MaskedString;
 			var alt1Byo = Const.MaskedString;
 			var alt2 = Const.MaskedString;
-			//入力パラメータファイルが水平直角のときは緯度出力しない
-			if(inputParamKind == ParamKind.CoordAlt || inputParamKind == ParamKind.PatchJGDH) {
-				alt1 = Utils.FormatUtil.FormatFluctAlt(c.Pos.Alt);
+			//入力パラメータファイルが標高のみのときは緯度経度を出力しない
+			if(inputParamKind == ParamKind.CoordAlt || inputParamKind == ParamKind.PatchJGD) {
 				if(meshComponent == MeshComponent.All || meshComponent == MeshComponent.Horizontal) {
 					lat1sByo = Utils.FormatUtil.FormatByo(c.Fluct.Lat);
 					lon1sByo = Utils.FormatUtil.FormatByo(c.Fluct.Lon);
 					lat2s = Utility.CreateDoHunByoString(correctPos.Lat);
 					lon2s = Utility.CreateDoHunByoString(correctPos.Lon);
 				}
+			}
+			//水平成分のみのときは標高を出力しない
+			if(inputParamKind == ParamKind.CoordAlt || inputParamKind == ParamKind.PatchJGDH) {
+				alt1 = Utils.FormatUtil.FormatFluctAlt(c.Pos.Alt);
 				if(meshComponent == MeshComponent.All || meshComponent == MeshComponent.Elevation) {
 					alt1Byo = Utils.FormatUtil.FormatAlt(c.Fluct.Alt);
 					alt2 = Utils.FormatUtil.FormatCorrectPosAlt(correctPos.Alt);

@@ -168,25 +168,25 @@ namespace CoordAltCommon.Controls
                                     {
                                         continue;
                                     }
-                                    // sameは浮動
+                                    // sameは標高
                                     else if (sameMesh.DotComponent == MeshComponent.Elevation)
                                     {
-                                        // sameの浮動に対して登録されている経緯度の浮動が異なる場合は
+                                        // sameの標高に対して登録されている経緯度の浮動が異なる場合は
                                         if (meshPoint.DotComponent == MeshComponent.Horizontal || meshPoint.DotComponent == MeshComponent.All)
                                         {
                                             meshPoint.DotComponent = MeshComponent.All;
-                                            meshPoint.Fluct.DoHunByoX = meshPoint.Fluct.DoHunByoX;
-                                            meshPoint.Fluct.DoHunByoY = meshPoint.Fluct.DoHunByoY;
+                                            meshPoint.Fluct.Alt = sameMesh.Fluct.Alt;
                                         }
                                     }
-                                    // sameは標高
+                                    // sameは浮動
                                     else if (sameMesh.DotComponent == MeshComponent.Horizontal)
                                     {
-                                        // sameの標高に対して登録されている標高の浮動が異なる場合は
+                                        // sameの浮動に対して登録されている標高の浮動が異なる場合は
                                         if (meshPoint.DotComponent == MeshComponent.Elevation || meshPoint.DotComponent == MeshComponent.All)
                                         {
                                             meshPoint.DotComponent = MeshComponent.All;
-                                            meshPoint.Fluct.Alt = meshPoint.Fluct.Alt;
+                                            meshPoint.Fluct.DoHunByoX = sameMesh.Fluct.DoHunByoX;
+                                            meshPoint.Fluct.DoHunByoY = sameMesh.Fluct.DoHunByoY;
                                         }
                                     }
                                 }

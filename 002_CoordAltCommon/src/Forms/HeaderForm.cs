@@ -71,15 +71,9 @@ namespace CoordAltCommon.Forms
                 ConductorTextBox.Text = header.Conductor;
                 WorkerTextBox.Text = header.Worker;
 
-                foreach (var target in header.Target)
-                {
-                    TargetTextBox.Text += target + "\r\n";
-                }
+                TargetTextBox.Text = string.Join("\r\n", header.Target);
 
-                foreach (var detail in header.Detail)
-                {
-                    DetailTextBox.Text += detail + "\r\n";
-                }
+                DetailTextBox.Text = string.Join("\r\n", header.Detail);
             }
             else
             {

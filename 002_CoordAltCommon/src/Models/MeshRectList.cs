@@ -15,7 +15,7 @@ namespace CoordAltCommon.Models
         {
             get
             {
-                if (rect == null)
+                if (rect == null && Count > 0)
                 {
                     rect = new Range(
                         this.Min(e => e.Range.West),

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace CoordAltCommon.Utils
 {
@@ -27,7 +28,7 @@ namespace CoordAltCommon.Utils
         /// </summary>
         public static DateTime ToJst(string utc)
         {
-            var dt = DateTime.Parse(utc);
+            var dt = DateTime.Parse(utc, null, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
             var jst = TimeZoneInfo.FindSystemTimeZoneById("Tokyo Standard Time");
             return TimeZoneInfo.ConvertTimeFromUtc(dt, jst);
         }

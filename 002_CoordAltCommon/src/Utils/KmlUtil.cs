@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using CoordAltCommon.Units;
 
@@ -22,14 +23,14 @@ namespace CoordAltCommon.Utils
             double toX = toPos.X;
             double toY = toPos.Y;
             sw.WriteLine("<LineString>");
-            sw.WriteLine(string.Format("<coordinates>{0},{1} {2},{3}</coordinates>", fromX, fromY, toX, toY));
+            sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "<coordinates>{0},{1} {2},{3}</coordinates>", fromX, fromY, toX, toY));
             sw.WriteLine("</LineString>");
             List<List<Position>> posLines = DrawUtil.CreateArrowLines(new Position(fromX, fromY), new Position(toX, toY), 60, KmlUtil.KmlArrowScale);
             for (int i = 1; i < posLines.Count; i++)
             {
                 List<Position> posLine = posLines[i];
                 sw.WriteLine("<LineString>");
-                sw.WriteLine(string.Format("<coordinates>{0},{1} {2},{3}</coordinates>", toX, toY, posLine[1].Pt.X, posLine[1].Pt.Y));
+                sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "<coordinates>{0},{1} {2},{3}</coordinates>", toX, toY, posLine[1].Pt.X, posLine[1].Pt.Y));
                 sw.WriteLine("</LineString>");
             }
             sw.WriteLine("</Placemark>");
@@ -43,7 +44,7 @@ namespace CoordAltCommon.Utils
             sw.WriteLine("<Polygon>");
             sw.WriteLine("<outerBoundaryIs>");
             sw.WriteLine("<LinearRing>");
-            sw.WriteLine(string.Format("<coordinates>{0},{1} {2},{3} {4},{5} {6},{7} {8},{9}</coordinates>",
+            sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "<coordinates>{0},{1} {2},{3} {4},{5} {6},{7} {8},{9}</coordinates>",
                 range.West, range.North,
                 range.West, range.South,
                 range.East, range.South,
@@ -59,7 +60,7 @@ namespace CoordAltCommon.Utils
             sw.WriteLine("<Placemark>");
             sw.WriteLine(string.Format("<styleUrl>#{0}</styleUrl>", styleName));
             sw.WriteLine("<LineString>");
-            sw.WriteLine(string.Format("<coordinates>{0},{1} {2},{3}</coordinates>",
+            sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "<coordinates>{0},{1} {2},{3}</coordinates>",
                 fromPos.X, fromPos.Y,
                 toPos.X, toPos.Y
                 ));

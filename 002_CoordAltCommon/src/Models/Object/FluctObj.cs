@@ -26,6 +26,7 @@ namespace CoordAltCommon.Models.Object {
             obj.Name = Name;
             obj.Pos = Pos.Copy();
             obj.Fluct = Fluct.Copy();
+            obj.Component = Component;
             return obj;
         }
 
@@ -38,7 +39,7 @@ namespace CoordAltCommon.Models.Object {
             if (Id != target.Id) {
                 return false;
             }
-            if (!Name.Equals(target.Name)) {
+            if (!string.Equals(Name, target.Name)) {
                 return false;
             }
             if (!Pos.IsEqual(target.Pos)) {

@@ -82,7 +82,7 @@ namespace CoordAltCommon.Models.Overlay
         }
         protected string createFeatureJson(FluctObj f)
         {
-            return String.Format("\"key\":\"{0:D8}\",\"lon\":\"{1}\",\"lat\":\"{2}\",\"icon\":\"{3}\"", f.Id.ToString(), f.Pos.Lon, f.Pos.Lat, iconId);
+            return String.Format("\"key\":\"{0:D8}\",\"lon\":\"{1}\",\"lat\":\"{2}\",\"icon\":\"{3}\"", f.Id, f.Pos.Lon, f.Pos.Lat, iconId);
         }
         protected Position getBasePos(FluctObj fluctObj, Range range, double width, double height)
         {

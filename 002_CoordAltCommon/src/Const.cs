@@ -52,8 +52,8 @@ namespace CoordAltCommon
         public static readonly int MinHyokoPower = 1;
         public static readonly int MaxHyokoPower = 10;
 
-        public static readonly double ContourUnitWidth = Utility.SecondToRad(6);
-        public static readonly double ContourUnitHeight = Utility.SecondToRad(4);
+        public static readonly double ContourUnitWidth = Utility.SecondToDegree(6);
+        public static readonly double ContourUnitHeight = Utility.SecondToDegree(4);
         public static readonly double ContourUnitPerThirdMesh = 56.25; // 45/60 * 75 = 56.25
 
         public static readonly Color FluctHyokoColor = Color.FromArgb(237, 28, 36);

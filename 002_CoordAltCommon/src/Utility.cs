@@ -161,7 +161,7 @@ namespace CoordAltCommon
         /// <summary>
         /// 秒を度に変換する
         /// </summary>
-        public static double SecondToRad(double sec)
+        public static double SecondToDegree(double sec)
         {
             return sec * 0.000277778;
         }
@@ -182,40 +182,40 @@ namespace CoordAltCommon
             var code = MeshControl.Instance.LatLon2MeshCode(lat, lon);
             var kind = MeshClass.Mesh3;
 
-            string mskMeshStr = code.MCs(kind);
+            string meshCodeString = code.MCs(kind);
 
-            CoordAltValue vv = new CoordAltValue()
+            CoordAltValue value = new CoordAltValue()
             {
                 Lat = lat,
                 Lon = lon
             };
 
             string resultLat = String.Format("{0,3}度 {1,2}分 {2,5:0.00}秒 ({3,10:0.000000}度)",
-                vv.DoHunByoY.Do, vv.DoHunByoY.Hun, vv.DoHunByoY.Byo, lat);
+                value.DoHunByoY.Do, value.DoHunByoY.Hun, value.DoHunByoY.Byo, lat);
 
             string resultLon = String.Format("{0,3}度 {1,2}分 {2,5:0.00}秒 ({3,10:0.000000}度)",
-                vv.DoHunByoX.Do, vv.DoHunByoX.Hun, vv.DoHunByoX.Byo, lon);
+                value.DoHunByoX.Do, value.DoHunByoX.Hun, value.DoHunByoX.Byo, lon);
 
-            return new Tuple<string, string, string>(mskMeshStr, resultLat, resultLon);
+            return new Tuple<string, string, string>(meshCodeString, resultLat, resultLon);
         }
 
         public static Tuple<string, string, string, string, string, string>
             CreateLatLonDoHunByoAltStrings(double lat, double lon)
         {
 
-            CoordAltValue vv = new CoordAltValue()
+            CoordAltValue value = new CoordAltValue()
             {
                 Lat = lat,
                 Lon = lon
             };
 
-            string sLatDo = String.Format("{0,3}", vv.DoHunByoY.Do);
-            string sLatHun = String.Format("{0,2}", vv.DoHunByoY.Hun);
-            string sLatByo = String.Format("{0,5:0.00}", vv.DoHunByoY.Byo);
+            string sLatDo = String.Format("{0,3}", value.DoHunByoY.Do);
+            string sLatHun = String.Format("{0,2}", value.DoHunByoY.Hun);
+            string sLatByo = String.Format("{0,5:0.00}", value.DoHunByoY.Byo);
 
-            string sLonDo = String.Format("{0,3}", vv.DoHunByoX.Do);
-            string sLonHun = String.Format("{0,2}", vv.DoHunByoX.Hun);
-            string sLonByo = String.Format("{0,5:0.00}", vv.DoHunByoX.Byo);
+            string sLonDo = String.Format("{0,3}", value.DoHunByoX.Do);
+            string sLonHun = String.Format("{0,2}", value.DoHunByoX.Hun);
+            string sLonByo = String.Format("{0,5:0.00}", value.DoHunByoX.Byo);
 
             return new Tuple<string, string, string, string, string, string>(sLatDo, sLatHun, sLatByo, sLonDo, sLonHun, sLonByo);
         }

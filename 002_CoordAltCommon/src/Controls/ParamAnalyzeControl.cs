@@ -410,21 +410,21 @@ namespace CoordAltCommon.Controls
 
             var southLonFluct = sw.Fluct.Lon + (westEastRate * (se.Fluct.Lon - sw.Fluct.Lon));
             var northLonFluct = nw.Fluct.Lon + (westEastRate * (ne.Fluct.Lon - nw.Fluct.Lon));
-            var eastLonFluct = southLonFluct + (southNorthRate * (northLonFluct - southLonFluct));
+            var lonFluct = southLonFluct + (southNorthRate * (northLonFluct - southLonFluct));
 
             var southLatFluct = sw.Fluct.Lat + (westEastRate * (se.Fluct.Lat - sw.Fluct.Lat));
             var northLatFluct = nw.Fluct.Lat + (westEastRate * (ne.Fluct.Lat - nw.Fluct.Lat));
-            var eastLatFluct = southLatFluct + (southNorthRate * (northLatFluct - southLatFluct));
+            var latFluct = southLatFluct + (southNorthRate * (northLatFluct - southLatFluct));
 
             var southAltFluct = sw.Fluct.Alt + (westEastRate * (se.Fluct.Alt - sw.Fluct.Alt));
             var northAltFluct = nw.Fluct.Alt + (westEastRate * (ne.Fluct.Alt - nw.Fluct.Alt));
-            var eastAltFluct = southAltFluct + (southNorthRate * (northAltFluct - southAltFluct));
+            var altFluct = southAltFluct + (southNorthRate * (northAltFluct - southAltFluct));
 
             return new CoordAltValue()
             {
-                Lon = eastLonFluct,
-                Lat = eastLatFluct,
-                Alt = eastAltFluct
+                Lon = lonFluct,
+                Lat = latFluct,
+                Alt = altFluct
             };
         }
 

@@ -80,9 +80,9 @@ namespace CoordAltCommon.Forms
                 ParamHeaderPanel.Visible = false;
                 PatchJGDHeaderPanel.Visible = true;
 
-                foreach (var header_ in header.HeaderList)
+                foreach (var headerLine in header.HeaderList)
                 {
-                    PatchJGDHeaderTextBox.Text += header_ + "\r\n";
+                    PatchJGDHeaderTextBox.Text += headerLine + "\r\n";
                 }
             }
         }

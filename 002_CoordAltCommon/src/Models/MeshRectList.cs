@@ -49,13 +49,13 @@ namespace CoordAltCommon.Models
 
             if (meshRectObj == null)
             {
-                MeshCode m5 = MeshControl.Instance.LatLon2MeshCode(lat, lon);
-                MeshCode m6 = MeshControl.Instance.GetUpperNextMeshCode(m5, MeshClass.Mesh3);
-                MeshCode m7 = MeshControl.Instance.GetRightNextMeshCode(m5, MeshClass.Mesh3);
+                MeshCode meshCode = MeshControl.Instance.LatLon2MeshCode(lat, lon);
+                MeshCode upperMeshCode = MeshControl.Instance.GetUpperNextMeshCode(meshCode, MeshClass.Mesh3);
+                MeshCode rightMeshCode = MeshControl.Instance.GetRightNextMeshCode(meshCode, MeshClass.Mesh3);
                 meshRectObj = new MeshRectObj()
                 {
                     MeshKind = meshKind,
-                    Range = new Range(m5.Lon(MeshClass.Mesh3), m7.Lon(MeshClass.Mesh3), m5.Lat(MeshClass.Mesh3), m6.Lat(MeshClass.Mesh3)),
+                    Range = new Range(meshCode.Lon(MeshClass.Mesh3), rightMeshCode.Lon(MeshClass.Mesh3), meshCode.Lat(MeshClass.Mesh3), upperMeshCode.Lat(MeshClass.Mesh3)),
                     MeshComponent = component
                 };
                 Add(meshRectObj);

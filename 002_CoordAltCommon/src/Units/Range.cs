@@ -32,7 +32,7 @@ namespace CoordAltCommon.Units
         {
             return (West <= lon && lon < East && South <= lat && lat < North);
         }
-        public bool ContainsFazy(double lon, double lat)
+        public bool ContainsFuzzy(double lon, double lat)
         {
             double epsilon = 0.0000001;
             return (West-epsilon <= lon && lon <= East+epsilon && South - epsilon <= lat && lat <= North + epsilon);

@@ -65,9 +65,9 @@ namespace CoordAltCommon.Utils
             var maxData = max * 100;
             var minData = min * 100;
 
-            var lvValue = countLengthDevidedPoint(minData);
-            var hvValue = countLengthDevidedPoint(maxData);
-            var middleValue = countLengthDevidedPoint((minData + maxData) / 2);
+            var lvValue = countLengthDividedPoint(minData);
+            var hvValue = countLengthDividedPoint(maxData);
+            var middleValue = countLengthDividedPoint((minData + maxData) / 2);
 
             var digit = 0;
             if (hvValue.Item1 < 3)
@@ -103,7 +103,7 @@ namespace CoordAltCommon.Utils
             return data.ToString(format);
         }
 
-        private static Tuple<int, int> countLengthDevidedPoint(double value)
+        private static Tuple<int, int> countLengthDividedPoint(double value)
         {
             var str = Math.Abs(value).ToString();
             var index = str.IndexOf('.');

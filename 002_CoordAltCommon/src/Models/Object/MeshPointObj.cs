@@ -54,7 +54,7 @@ namespace CoordAltCommon.Models.Object {
             }
             set {
                 meshKind = value;
-                clearCash();
+                clearCache();
             }
         }
 
@@ -65,7 +65,7 @@ namespace CoordAltCommon.Models.Object {
             }
             set {
                 lon = value;
-                clearCash();
+                clearCache();
             }
         }
 
@@ -76,7 +76,7 @@ namespace CoordAltCommon.Models.Object {
             }
             set {
                 lat = value;
-                clearCash();
+                clearCache();
             }
         }
         public CoordAltValue Fluct { get; set; }
@@ -98,7 +98,7 @@ namespace CoordAltCommon.Models.Object {
             }
         }
 
-        void clearCash() {
+        void clearCache() {
             mesh = null;
             rect = null;
         }

@@ -17,22 +17,22 @@ namespace CoordAltCommon.Utils
         public static Position LatLon2XY(double lat, double lon, int kei, CalcGeoCoord.Sokuchikei sokuchikei)
         {
             if (kei <= 0 || 19 < kei)
-                throw new ApplicationException(string.Format("系番号が不正:{0}", (object)kei));
+                throw new ApplicationException(string.Format("系番号が不正:{0}", kei));
             int index = kei - 1;
             CalcGeoCoord.Parameter parameter = CalcGeoCoord.parameter[(int)sokuchikei];
-            double radian1 = Converter.ToRadian(lat);
-            double radian2 = Converter.ToRadian(lon);
-            double radian3 = Converter.ToRadian(CalcGeoCoord.kei_tab[index].X);
-            double radian4 = Converter.ToRadian(CalcGeoCoord.kei_tab[index].Y);
-            double sval1 = CalcGeoCoord.calc_Sval(radian3, parameter);
-            double sval2 = CalcGeoCoord.calc_Sval(radian1, parameter);
-            double nval = CalcGeoCoord.calc_Nval(radian1, parameter);
-            double num1 = radian2 - radian4;
-            double num2 = Math.Pow(parameter.e2, 2.0) * CalcGeoCoord.coslat(radian1, 2);
+            double rad_lat = Converter.ToRadian(lat);
+            double rad_lon = Converter.ToRadian(lon);
+            double rad_lat_ori = Converter.ToRadian(CalcGeoCoord.kei_tab[index].X);
+            double rad_lon_ori = Converter.ToRadian(CalcGeoCoord.kei_tab[index].Y);
+            double sval_ori = CalcGeoCoord.calc_Sval(rad_lat_ori, parameter);
+            double sval = CalcGeoCoord.calc_Sval(rad_lat, parameter);
+            double nval = CalcGeoCoord.calc_Nval(rad_lat, parameter);
+            double delta_lon = rad_lon - rad_lon_ori;
+            double eta2 = Math.Pow(parameter.e2, 2.0) * CalcGeoCoord.coslat(rad_lat, 2);
             Position position = new Position()
             {
-                X = nval * Math.Cos(radian1) * num1 * (1.0 - 1.0 / 6.0 * (CalcGeoCoord.coslat(radian1, 2) * Math.Pow(num1, 2.0) * (-1.0 + CalcGeoCoord.tanlat(radian1, 2) - num2)) - 1.0 / 120.0 * (CalcGeoCoord.coslat(radian1, 4) * Math.Pow(num1, 4.0) * (-5.0 + 18.0 * CalcGeoCoord.tanlat(radian1, 2) - CalcGeoCoord.tanlat(radian1, 4) - 14.0 * num2 + 58.0 * CalcGeoCoord.tanlat(radian1, 2) * num2)) - 5.0 / 25200.0 * (CalcGeoCoord.coslat(radian1, 6) * Math.Pow(num1, 6.0) * (-61.0 + 479.0 * CalcGeoCoord.tanlat(radian1, 2) - 179.0 * CalcGeoCoord.tanlat(radian1, 4) + CalcGeoCoord.tanlat(radian1, 6)))) * parameter.m0,
-                Y = (sval2 - sval1 + nval * CalcGeoCoord.coslat(radian1, 2) * Math.Pow(num1, 2.0) * Math.Tan(radian1) * (1.0 / 2.0 + 5.0 / 120.0 * (CalcGeoCoord.coslat(radian1, 2) * Math.Pow(num1, 2.0) * (5.0 - CalcGeoCoord.tanlat(radian1, 2) + 9.0 * num2 + 4.0 * Math.Pow(num2, 2.0))) - 1.0 / 720.0 * (CalcGeoCoord.coslat(radian1, 4) * Math.Pow(num1, 4.0) * (-61.0 + 58.0 * CalcGeoCoord.tanlat(radian1, 2) - CalcGeoCoord.tanlat(radian1, 4) - 270.0 * num2 + 330.0 * CalcGeoCoord.tanlat(radian1, 2) * num2)) - 1.0 / 40320.0 * (CalcGeoCoord.coslat(radian1, 6) * Math.Pow(num1, 6.0) * (-1385.0 + 3111.0 * CalcGeoCoord.tanlat(radian1, 2) - 543.0 * CalcGeoCoord.tanlat(radian1, 4) + CalcGeoCoord.tanlat(radian1, 6))))) * parameter.m0
+                X = nval * Math.Cos(rad_lat) * delta_lon * (1.0 - 1.0 / 6.0 * (CalcGeoCoord.coslat(rad_lat, 2) * Math.Pow(delta_lon, 2.0) * (-1.0 + CalcGeoCoord.tanlat(rad_lat, 2) - eta2)) - 1.0 / 120.0 * (CalcGeoCoord.coslat(rad_lat, 4) * Math.Pow(delta_lon, 4.0) * (-5.0 + 18.0 * CalcGeoCoord.tanlat(rad_lat, 2) - CalcGeoCoord.tanlat(rad_lat, 4) - 14.0 * eta2 + 58.0 * CalcGeoCoord.tanlat(rad_lat, 2) * eta2)) - 5.0 / 25200.0 * (CalcGeoCoord.coslat(rad_lat, 6) * Math.Pow(delta_lon, 6.0) * (-61.0 + 479.0 * CalcGeoCoord.tanlat(rad_lat, 2) - 179.0 * CalcGeoCoord.tanlat(rad_lat, 4) + CalcGeoCoord.tanlat(rad_lat, 6)))) * parameter.m0,
+                Y = (sval - sval_ori + nval * CalcGeoCoord.coslat(rad_lat, 2) * Math.Pow(delta_lon, 2.0) * Math.Tan(rad_lat) * (1.0 / 2.0 + 5.0 / 120.0 * (CalcGeoCoord.coslat(rad_lat, 2) * Math.Pow(delta_lon, 2.0) * (5.0 - CalcGeoCoord.tanlat(rad_lat, 2) + 9.0 * eta2 + 4.0 * Math.Pow(eta2, 2.0))) - 1.0 / 720.0 * (CalcGeoCoord.coslat(rad_lat, 4) * Math.Pow(delta_lon, 4.0) * (-61.0 + 58.0 * CalcGeoCoord.tanlat(rad_lat, 2) - CalcGeoCoord.tanlat(rad_lat, 4) - 270.0 * eta2 + 330.0 * CalcGeoCoord.tanlat(rad_lat, 2) * eta2)) - 1.0 / 40320.0 * (CalcGeoCoord.coslat(rad_lat, 6) * Math.Pow(delta_lon, 6.0) * (-1385.0 + 3111.0 * CalcGeoCoord.tanlat(rad_lat, 2) - 543.0 * CalcGeoCoord.tanlat(rad_lat, 4) + CalcGeoCoord.tanlat(rad_lat, 6))))) * parameter.m0
             };
             double swap = position.X;
             position.X = position.Y;
@@ -43,17 +43,17 @@ namespace CoordAltCommon.Utils
         public static Position XY2LatLon(double x, double y, int kei, CalcGeoCoord.Sokuchikei sokuchikei)
         {
             if (kei <= 0 || 19 < kei)
-                throw new ApplicationException(string.Format("系番号が不正:{0}", (object)kei));
+                throw new ApplicationException(string.Format("系番号が不正:{0}", kei));
             int index = kei - 1;
             CalcGeoCoord.Parameter parameter = CalcGeoCoord.parameter[(int)sokuchikei];
             double rad_lat = CalcGeoCoord.calc_lat1(x, Converter.ToRadian(CalcGeoCoord.kei_tab[index].X), parameter);
-            double num1 = Math.Pow(parameter.e2, 2.0) * CalcGeoCoord.coslat(rad_lat, 2);
-            double num2 = Math.Tan(rad_lat);
-            double num3 = CalcGeoCoord.calc_Nval(rad_lat, parameter);
+            double eta2 = Math.Pow(parameter.e2, 2.0) * CalcGeoCoord.coslat(rad_lat, 2);
+            double tan_lat = Math.Tan(rad_lat);
+            double nval = CalcGeoCoord.calc_Nval(rad_lat, parameter);
             Position position = new Position();
-            double num4 = Math.Cos(rad_lat);
-            position.X = CalcGeoCoord.kei_tab[index].Y + Converter.ToDegree(1.0 / (num3 * num4) * (y / parameter.m0) - 1.0 / 6.0 * (1.0 / (Math.Pow(num3, 3.0) * num4)) * (1.0 + 2.0 * Math.Pow(num2, 2.0) + num1) * Math.Pow(y / parameter.m0, 3.0) + 1.0 / 120.0 * (1.0 / (Math.Pow(num3, 5.0) * num4)) * (5.0 + 28.0 * Math.Pow(num2, 2.0) + 24.0 * Math.Pow(num2, 4.0) + 6.0 * num1 + 8.0 * Math.Pow(num2, 2.0) * num1) * Math.Pow(y / parameter.m0, 5.0) - 5.0 / 25200.0 * (1.0 / (Math.Pow(num3, 7.0) * num4)) * (61.0 + 662.0 * Math.Pow(num2, 2.0) + 1320.0 * Math.Pow(num2, 4.0) + 720.0 * Math.Pow(num2, 6.0)) * Math.Pow(y / parameter.m0, 7.0));
-            position.Y = Converter.ToDegree(rad_lat - 1.0 / 2.0 * (1.0 / Math.Pow(num3, 2.0)) * num2 * (1.0 + num1) * Math.Pow(y / parameter.m0, 2.0) + 5.0 / 120.0 * (1.0 / Math.Pow(num3, 4.0)) * num2 * (5.0 + 3.0 * Math.Pow(num2, 2.0) + 6.0 * num1 - 6.0 * Math.Pow(num2, 2.0) * num1 - 3.0 * Math.Pow(num1, 2.0) - 9.0 * Math.Pow(num2, 2.0) * Math.Pow(num1, 2.0)) * Math.Pow(y / parameter.m0, 4.0) - 1.0 / 720.0 * (1.0 / Math.Pow(num3, 6.0)) * num2 * (61.0 + 90.0 * Math.Pow(num2, 2.0) + 45.0 * Math.Pow(num2, 4.0) + 107.0 * num1 - 162.0 * Math.Pow(num2, 2.0) * num1 - 45.0 * Math.Pow(num2, 4.0) * num1) * Math.Pow(y / parameter.m0, 6.0) + 1.0 / 40320.0 * (1.0 / Math.Pow(num3, 8.0)) * num2 * (1385.0 + 3633.0 * Math.Pow(num2, 2.0) + 4095.0 * Math.Pow(num2, 4.0) + 1575.0 * Math.Pow(num2, 6.0)) * Math.Pow(y / parameter.m0, 8.0));
+            double cos_lat = Math.Cos(rad_lat);
+            position.X = CalcGeoCoord.kei_tab[index].Y + Converter.ToDegree(1.0 / (nval * cos_lat) * (y / parameter.m0) - 1.0 / 6.0 * (1.0 / (Math.Pow(nval, 3.0) * cos_lat)) * (1.0 + 2.0 * Math.Pow(tan_lat, 2.0) + eta2) * Math.Pow(y / parameter.m0, 3.0) + 1.0 / 120.0 * (1.0 / (Math.Pow(nval, 5.0) * cos_lat)) * (5.0 + 28.0 * Math.Pow(tan_lat, 2.0) + 24.0 * Math.Pow(tan_lat, 4.0) + 6.0 * eta2 + 8.0 * Math.Pow(tan_lat, 2.0) * eta2) * Math.Pow(y / parameter.m0, 5.0) - 5.0 / 25200.0 * (1.0 / (Math.Pow(nval, 7.0) * cos_lat)) * (61.0 + 662.0 * Math.Pow(tan_lat, 2.0) + 1320.0 * Math.Pow(tan_lat, 4.0) + 720.0 * Math.Pow(tan_lat, 6.0)) * Math.Pow(y / parameter.m0, 7.0));
+            position.Y = Converter.ToDegree(rad_lat - 1.0 / 2.0 * (1.0 / Math.Pow(nval, 2.0)) * tan_lat * (1.0 + eta2) * Math.Pow(y / parameter.m0, 2.0) + 5.0 / 120.0 * (1.0 / Math.Pow(nval, 4.0)) * tan_lat * (5.0 + 3.0 * Math.Pow(tan_lat, 2.0) + 6.0 * eta2 - 6.0 * Math.Pow(tan_lat, 2.0) * eta2 - 3.0 * Math.Pow(eta2, 2.0) - 9.0 * Math.Pow(tan_lat, 2.0) * Math.Pow(eta2, 2.0)) * Math.Pow(y / parameter.m0, 4.0) - 1.0 / 720.0 * (1.0 / Math.Pow(nval, 6.0)) * tan_lat * (61.0 + 90.0 * Math.Pow(tan_lat, 2.0) + 45.0 * Math.Pow(tan_lat, 4.0) + 107.0 * eta2 - 162.0 * Math.Pow(tan_lat, 2.0) * eta2 - 45.0 * Math.Pow(tan_lat, 4.0) * eta2) * Math.Pow(y / parameter.m0, 6.0) + 1.0 / 40320.0 * (1.0 / Math.Pow(nval, 8.0)) * tan_lat * (1385.0 + 3633.0 * Math.Pow(tan_lat, 2.0) + 4095.0 * Math.Pow(tan_lat, 4.0) + 1575.0 * Math.Pow(tan_lat, 6.0)) * Math.Pow(y / parameter.m0, 8.0));
             return position;
         }
 
@@ -69,12 +69,12 @@ namespace CoordAltCommon.Utils
 
         private static double coslat(double rad_lat, int n)
         {
-            return Math.Pow(Math.Cos(rad_lat), (double)n);
+            return Math.Pow(Math.Cos(rad_lat), n);
         }
 
         private static double tanlat(double rad_lat, int n)
         {
-            return Math.Pow(Math.Tan(rad_lat), (double)n);
+            return Math.Pow(Math.Tan(rad_lat), n);
         }
 
         private static double calc_lat1(double x, double rad_lat_ori, CalcGeoCoord.Parameter param)

@@ -112,7 +112,7 @@ namespace MeshCommon
                 return false;
             }
             MeshCode meshCode = obj as MeshCode;
-            if ((object)meshCode == null)
+            if (meshCode == null)
             {
                 return false;
             }
@@ -121,7 +121,7 @@ namespace MeshCommon
 
         public bool Equals(MeshCode p)
         {
-            if ((object)p == null)
+            if (p == null)
             {
                 return false;
             }

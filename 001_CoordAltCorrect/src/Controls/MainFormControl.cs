@@ -416,7 +416,7 @@ namespace CoordAltCorrect.Controls
                     if (bilinearObj != null) correctPosObj.Fluct = bilinearObj.Fluct;
                     else correctPosObj.Fluct = null;
                     if (bilinearObj != null) correctPosObj.Component = bilinearObj.Component;
-                    else correctPosObj.Component = 0;
+                    else correctPosObj.Component = MeshComponent.None;
                 }
                 Models.DataModel.Instance.CorrectObjList = correctObjList;
 

@@ -303,7 +303,7 @@ namespace CoordAltCorrect.Forms
         {
             items.Add(new ToolStripMenuItem(opacity.ToString(), null, delegate {
                 MainFormControl.Instance.Status.OpacityDict[kind] = opacity;
-                MapControl.Instance.SetKmlLayerOpacity((double)opacity / 100d);
+                MapControl.Instance.SetKmlLayerOpacity(opacity / 100d);
             }));
         }
 

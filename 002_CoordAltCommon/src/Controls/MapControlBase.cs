@@ -87,7 +87,7 @@ namespace CoordAltCommon.Controls
 
         public void SetKmlLayerOpacity(double opacity)
         {
-            MapBrowser.Document.InvokeScript("mapSetKmlLayerOpacity", new object[] { 1 - opacity }); ;
+            MapBrowser.Document.InvokeScript("mapSetKmlLayerOpacity", new object[] { 1 - opacity });
         }
 
         public bool HasKmlLayer()

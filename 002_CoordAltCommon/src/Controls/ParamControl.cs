@@ -252,8 +252,6 @@ namespace CoordAltCommon.Controls
             ParamHeader header = new ParamHeader();
             MeshPointList list = new MeshPointList();
 
-            MeshRectList meshRectList = new MeshRectList();
-
             string line;
             using (StreamReader reader = new StreamReader(filePath, Encoding.GetEncoding("Shift-JIS")))
             {
@@ -422,7 +420,7 @@ namespace CoordAltCommon.Controls
             MeshPointObj result = null;
 
             var delimiter = new string[] { " " };
-            var dataList = line.Split(delimiter, StringSplitOptions.RemoveEmptyEntries); ;
+            var dataList = line.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 
             var meshCode = MeshControl.Instance.StringToMeshCode(dataList[0]);
             var kind = MeshControl.Instance.MeshCodeToKind(dataList[0]);

@@ -30,9 +30,7 @@ namespace CoordAltCommon.Models
         //あるとき
         public MeshRectObj GetMeshObj(double lon, double lat)
         {
-            MeshRectObj meshRectObj = select(lon, lat);
-            if (meshRectObj == null) return null;
-            return meshRectObj;
+            return select(lon, lat);
         }
 
         public void DeleteMeshObj(double lon, double lat)

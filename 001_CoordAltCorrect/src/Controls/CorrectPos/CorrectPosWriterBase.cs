@@ -132,7 +132,7 @@ namespace CoordAltCorrect.Controls.CorrectPos
                 tempInputFileInfo.KeiNo = DataModel.Instance.CorrectPosObj.HeiChokuPos.Kei ;
             }
 
-            List<string> dataLines = this.createHeader(tempInputFileInfo); ;
+            List<string> dataLines = this.createHeader(tempInputFileInfo);
 
             //データ部
             dataLines.Add(createData(DataModel.Instance.CorrectPosObj));

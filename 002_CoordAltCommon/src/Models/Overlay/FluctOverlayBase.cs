@@ -34,7 +34,7 @@ namespace CoordAltCommon.Models.Overlay
                 double arrowPow = getArrowPow(zoomLevel, status);
                 using (Brush brush = new SolidBrush(color))
                 {
-                    using (Pen pen = new Pen(brush, (float)penWidth))
+                    using (Pen pen = new Pen(brush, penWidth))
                     {
                         foreach (FluctObj fluctObj in getFluctList(model,status))
                         {

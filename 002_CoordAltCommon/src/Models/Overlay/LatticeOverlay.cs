@@ -30,7 +30,7 @@ namespace CoordAltCommon.Models.Overlay {
         }
         
         public override void DrawImage(DataModelBase model, System.Drawing.Graphics g, StatusBase status, CoordAltCommon.Units.Range range, int zoomLevel, double width, double height) {
-            var meshCode = MeshCommon.MeshControl.Instance.LatLon2MeshCode(range.South, range.West) as MeshCommon.MeshCode;
+            var meshCode = MeshCommon.MeshControl.Instance.LatLon2MeshCode(range.South, range.West);
             var baseLon = meshCode.Lon(MeshKind);
             var baseLat = meshCode.Lat(MeshKind);
             var incLon = Utility.GetMeshIncrementLon(MeshKind);

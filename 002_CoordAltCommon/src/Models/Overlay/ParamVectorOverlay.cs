@@ -46,7 +46,7 @@ namespace CoordAltCommon.Models.Overlay
                 double arrowPow = getArrowPow(zoomLevel, status);
                 using (Brush brush = new SolidBrush(color))
                 {
-                    using (Pen pen = new Pen(brush, (float)penWidth))
+                    using (Pen pen = new Pen(brush, penWidth))
                     {
                         foreach (MeshPointObj meshPointObj in model.MeshPointList)
                         {

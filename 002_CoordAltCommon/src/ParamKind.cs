@@ -6,15 +6,15 @@ namespace CoordAltCommon
     public enum ParamKind
     {
         /// <summary>
-        /// 楕円体高補正改正プログラム
+        /// パラメータファイル (.phvp、水平・標高成分)
         /// </summary>
         CoordAlt = 0,
         /// <summary>
-        /// 日本測地系標準座標の
+        /// PatchJGD (.par、水平成分のみ)
         /// </summary>
         PatchJGD = 1,
         /// <summary>
-        /// 日本経緯度原点へだたり表
+        /// PatchJGD(標高版) (.par、標高成分のみ)
         /// </summary>
         PatchJGDH = 2,
     }

@@ -7,7 +7,7 @@ using CoordAltCommon.Models;
 
 namespace CoordAltCommon.Controls
 {
-    /// <summary>HenkarylForm画面に表示する"LegendControl"と"矢印スケール"を制御するクラス</summary>
+    /// <summary>メインフォームに表示する凡例 (矢印スケール) を制御するクラス</summary>
     public class LegendControl
     {
         private static LegendControl instance;

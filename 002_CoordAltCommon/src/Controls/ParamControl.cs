@@ -50,7 +50,7 @@ namespace CoordAltCommon.Controls
         }
 
         /// <summary>
-        /// 楕円体たわみ量作成パラメータ出力
+        /// パラメータファイル (.phvp) 出力
         /// </summary>
         /// <param name="header"></param>
         /// <param name="meshPointList"></param>
@@ -96,7 +96,7 @@ namespace CoordAltCommon.Controls
         }
 
         /// <summary>
-        /// 日本測地系標準のへだたり作成
+        /// PatchJGD パラメータファイル出力
         /// </summary>
         /// <param name="header"></param>
         /// <param name="meshPointList"></param>
@@ -136,7 +136,7 @@ namespace CoordAltCommon.Controls
         }
 
         /// <summary>
-        /// 日本経緯度原点高へだたり作成
+        /// PatchJGD(標高版) パラメータファイル出力
         /// </summary>
         /// <param name="header"></param>
         /// <param name="meshPointList"></param>
@@ -243,7 +243,7 @@ namespace CoordAltCommon.Controls
         }
 
         /// <summary>
-        /// 楕円体高補正改正プログラム
+        /// パラメータファイル読み込み
         /// </summary>
         /// <param name="filePath"></param>
         /// <returns></returns>

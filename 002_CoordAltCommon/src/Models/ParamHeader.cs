@@ -7,7 +7,7 @@ namespace CoordAltCommon.Models
     public class ParamHeader
     {
         /// <summary>
-        /// アプリケーション固有のモデルクラス
+        /// コンストラクタ
         /// </summary>
         public ParamHeader()
         {

@@ -22,18 +22,18 @@ namespace CoordAltCorrect.Forms
 	    private void FluctButton_Click(object sender, EventArgs e)
 		{
             // 入力値取得
-            if (!getInputValue(out var latLonValue, out var height, out var keiNo, out var firstValue, out var secondValue))
+            if (!getInputValue(out var latLonValue, out var alt, out var keiNo, out var x, out var y))
             {
                 return;
             }
 
-	        MainFormControl.Instance.CorrectPosition(this, latLonValue, height,
-                firstValue, secondValue, keiNo, CoordAltCorrect.Models.DataModel.Instance.MeshPointList);
+	        MainFormControl.Instance.CorrectPosition(this, latLonValue, alt,
+                x, y, keiNo, DataModel.Instance.MeshPointList);
             updateDashboard();
 
 		}
 
-	    /// <summary>[始点・終点入力]クリック時処理</summary>
+	    /// <summary>座標ファイル[...]クリック時処理</summary>
 	    private void InputLonLatButton_Click(object sender, EventArgs e)
 		{
 	        MainFormControl.Instance.InputCorrectPos(this);
@@ -75,7 +75,7 @@ namespace CoordAltCorrect.Forms
 	        MapControl.Instance.ShowSakuzuControl(true);
 	    }
 
-	    /// <summary>真位置から位置入力</summary>
+	    /// <summary>地図クリック位置から位置入力</summary>
 	    public void autoInputLatLonAlt(double lat, double lon)
 	    {
 	        // 地図を使えないようにしておく
@@ -124,7 +124,7 @@ namespace CoordAltCorrect.Forms
 		// ===============================================================
 		// イベントメソッド（ラジオボタン）
 		// ===============================================================
-	    /// <summary>測地系選択変更時　時処理</summary>
+	    /// <summary>座標系選択変更時処理</summary>
 	    private void KeiCombo_SelectedIndexChanged(object sender, EventArgs e)
 		{
 	        DataModel.Instance.CorrectPosObj = null;
@@ -132,7 +132,7 @@ namespace CoordAltCorrect.Forms
 	        MapControl.Instance.DrawOverlay();
 	    }
 
-	    /// <summary>緯度経度[度分秒]チェック時　時処理</summary>
+	    /// <summary>緯度経度[度分秒]チェック時処理</summary>
 	    private void LatLonDoHunByoRadio_CheckedChanged(object sender, EventArgs e)
 		{
 	        if (((System.Windows.Forms.RadioButton)sender).Checked)
@@ -142,7 +142,7 @@ namespace CoordAltCorrect.Forms
 	        }
 	    }
 
-	    /// <summary>緯度経度[度]チェック時　時処理</summary>
+	    /// <summary>緯度経度[度]チェック時処理</summary>
 	    private void LatLonDoRadio_CheckedChanged(object sender, EventArgs e)
 		{
 	        if (((System.Windows.Forms.RadioButton)sender).Checked)
@@ -153,7 +153,7 @@ namespace CoordAltCorrect.Forms
 	        }
 	    }
 
-	    /// <summary>緯度経度[平面直角座標]チェック時　時処理</summary>
+	    /// <summary>緯度経度[平面直角座標]チェック時処理</summary>
 	    private void LatLonHeiChokuRadio_CheckedChanged(object sender, EventArgs e)
 		{
 	        if (((System.Windows.Forms.RadioButton)sender).Checked)
@@ -164,7 +164,7 @@ namespace CoordAltCorrect.Forms
 	        }
 	    }
 
-	    /// <summary>緯度経度ラジオボタンクリック時　時処理</summary>
+	    /// <summary>緯度経度ラジオボタンクリック時処理</summary>
 	    private void latLonRadio_Click(object sender, EventArgs e)
 		{
 	        var clickedRadio = (System.Windows.Forms.RadioButton)sender;
@@ -206,7 +206,7 @@ namespace CoordAltCorrect.Forms
 		// ===============================================================
 		// イベントメソッド（ツールバー）
 		// ===============================================================
-	    /// <summary>ベクトル表示チェック時　時処理</summary>
+	    /// <summary>ベクトル表示チェック時処理</summary>
 	    private void ToolVectorMagStripButton_Click(object sender, EventArgs e)
 		{
 	        ToolVectorHyokoStripLabel.Visible =
@@ -219,14 +219,14 @@ namespace CoordAltCorrect.Forms
 	            ToolVectorMagStripButton.Checked;
 	    }
 
-	    /// <summary>ベクトル表示ベクトル倍率　変更時　時処理</summary>
+	    /// <summary>ベクトル表示ベクトル倍率変更時処理</summary>
 	    private void ToolVectorSuiheiStripCombo_SelectedIndexChanged(object sender, EventArgs e)
 		{
 	        MainFormControl.Instance.ChangePower(true,ToolVectorSuiheiStripCombo.SelectedIndex);
 		    UpdateLegend();
 	    }
 
-	    /// <summary>ベクトル表示ベクトル倍率　変更時　時処理</summary>
+	    /// <summary>ベクトル表示ベクトル倍率変更時処理</summary>
 	    private void ToolVectorHyokoStripCombo_SelectedIndexChanged(object sender, EventArgs e)
 		{
 	        MainFormControl.Instance.ChangePower(false, ToolVectorHyokoStripCombo.SelectedIndex);

@@ -392,21 +392,21 @@ namespace CoordAltCorrect.Forms {
         }
 
         /// <summary>
-        /// ファイル-出力-Excelファイル
+        /// ファイル-補正結果ファイル出力
         /// </summary>
         private void FileOutputCorrectPosMenuItem_Click(object sender, EventArgs e) {
             MainFormControl.Instance.OutputCorrectPos(this);
         }
 
         /// <summary>
-        /// KML出力-入力
+        /// ファイル-KMLファイル入力
         /// </summary>
         private void KmlInputMenuItem_Click(object sender, EventArgs e) {
             InputKmlControl.Instance.InputKml(this, MapControl.Instance, (double)MainFormControl.Instance.Status.OpacityDict[OverlayKind.Kml] / 100);
         }
 
         /// <summary>
-        /// KML出力-入力データクリア
+        /// ファイル-KMLファイルクリア
         /// </summary>
         private void KmlClearMenuItem_Click(object sender, EventArgs e) {
             InputKmlControl.Instance.UnloadKml(this, MapControl.Instance);

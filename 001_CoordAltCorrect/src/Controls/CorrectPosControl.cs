@@ -63,8 +63,8 @@ namespace CoordAltCorrect.Controls
                     if (!string.IsNullOrWhiteSpace(line) && line[0] != '#')
                     {
                         string[] terms = split(line, lineCount, 3);
-                        double temp;
-                        if (!double.TryParse(terms[0], out temp) || temp < 1000 || temp > 1000000)
+                        double lat;
+                        if (!double.TryParse(terms[0], out lat) || lat < 1000 || lat > 1000000)
                         {
                             throw new Exception("入力ファイルのデータ形式が適切でありません。");
                         }
@@ -101,8 +101,8 @@ namespace CoordAltCorrect.Controls
                     if (!string.IsNullOrWhiteSpace(line) && line[0] != '#')
                     {
                         string[] terms = split(line, lineCount, 3);
-                        double temp;
-                        if (!double.TryParse(terms[0], out temp) || temp < 0 || temp > 360)
+                        double lat;
+                        if (!double.TryParse(terms[0], out lat) || lat < 0 || lat > 360)
                         {
                             throw new Exception("入力ファイルのデータ形式が適切でありません。");
                         }

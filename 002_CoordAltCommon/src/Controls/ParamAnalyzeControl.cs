@@ -435,20 +435,20 @@ namespace CoordAltCommon.Controls
             if (sameMesh.Count > 0)
             {
                 // 異なる推定値算出結果があった場合はそれも取っておく　重複を除いて登録
-                foreach (var a in sameMesh)
+                foreach (var sameMeshPoint in sameMesh)
                 {
-                    if (meshPoint.Fluct.Lat != a.Fluct.Lat
-                        || meshPoint.Fluct.Lon != a.Fluct.Lon
-                        || meshPoint.Fluct.Alt != a.Fluct.Alt)
+                    if (meshPoint.Fluct.Lat != sameMeshPoint.Fluct.Lat
+                        || meshPoint.Fluct.Lon != sameMeshPoint.Fluct.Lon
+                        || meshPoint.Fluct.Alt != sameMeshPoint.Fluct.Alt)
                     {
                         if (Utility.SelectSameMesh(diffFluctMeshPointList, meshPoint).Count == 0)
                         {
-                            diffFluctMeshPointList.Add(a);
+                            diffFluctMeshPointList.Add(sameMeshPoint);
                             diffFluctMeshPointList.Add(meshPoint);
                         }
                         else
                         {
-                            diffFluctMeshPointList.Insert(diffFluctMeshPointList.IndexOf(a), meshPoint);
+                            diffFluctMeshPointList.Insert(diffFluctMeshPointList.IndexOf(sameMeshPoint), meshPoint);
                         }
                     }
                 }

@@ -165,8 +165,8 @@ namespace CoordAltCommon.Controls
                         {
                             var meshCode = string.Format("{0, -8}", data.GetMeshCode(MeshClass.Quarter));
                             var altValue = Utility.DecimalFormat(data.Fluct.Alt, 5, 9);
-                            var lat = Utility.DecimalFormat(0d, 5, 9);
-                            string outputLine = meshCode + " " + altValue + " " + lat;
+                            var zeroValue = Utility.DecimalFormat(0d, 5, 9);
+                            string outputLine = meshCode + " " + altValue + " " + zeroValue;
 
                             writer.WriteLine(outputLine);
                         }

@@ -5,14 +5,12 @@ namespace CoordAltCommon.Utils
 {
     public static class Converter
     {
-        const double PAI = 3.14159265358979323846;
-
         /// <summary>
         /// ラジアンから度に変換する
         /// </summary>
         public static double ToDegree(double radian)
         {
-            return radian * 180d / PAI;
+            return radian * 180d / Math.PI;
         }
 
         /// <summary>
@@ -20,7 +18,7 @@ namespace CoordAltCommon.Utils
         /// </summary>
         public static double ToRadian(double degree)
         {
-            return degree * PAI / 180d;
+            return degree * Math.PI / 180d;
         }
 
         /// <summary>
